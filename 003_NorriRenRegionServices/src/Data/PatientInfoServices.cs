@@ -10,7 +10,6 @@
  * list pulls sessions for each row, and UpdateHearAids deletes rows and then re-saves through
  * SaveHearAids and SaveHearAidsByPatient.
  */
-using NorriRen.Infrastructure;
 using NorriRen.Infrastructure.Data;
 using NorriRen.Net.Logs;
 using NorriRen.Net.Model;
@@ -64,20 +63,19 @@ namespace NorriRen.Region.Services.Data
                 List<RequestWheleMessage> w = new List<RequestWheleMessage>();
                 RequestWheleMessage requestUserpointWhele = new RequestWheleMessage();
                 // The same keyword feeds one condition on firstName and one on lastName. Both use
-                // opType 2 and rela 1 instead of the 0/0 pair that every exact id filter in this
-                // class uses, so changing one of these conditions without the other alters how the
-                // two name conditions combine.
+                // opType 7 (like) and rela 2 (or), so a patient whose first or last name contains
+                // the keyword is found.
                 requestUserpointWhele.name = "firstName";
                 requestUserpointWhele.value = keyword;
-                requestUserpointWhele.opType = 2;
-                requestUserpointWhele.rela = 1;
+                requestUserpointWhele.opType = 7;
+                requestUserpointWhele.rela = 2;
                 w.Add(requestUserpointWhele);
 
                 requestUserpointWhele = new RequestWheleMessage();
                 requestUserpointWhele.name = "lastName";
                 requestUserpointWhele.value = keyword;
-                requestUserpointWhele.opType = 2;
-                requestUserpointWhele.rela = 1;
+                requestUserpointWhele.opType = 7;
+                requestUserpointWhele.rela = 2;
                 w.Add(requestUserpointWhele);
 
 
@@ -178,7 +176,7 @@ namespace NorriRen.Region.Services.Data
             try
             {
                 RequesetSelectMessage requestUserpoint = new RequesetSelectMessage();
-                requestUserpoint.pageNumber = 0;
+                requestUserpoint.pageNumber = 1;
                 requestUserpoint.pageSize = 50;
                 List<RequestWheleMessage> w = new List<RequestWheleMessage>();
                 RequestWheleMessage requestUserpointWhele = new RequestWheleMessage();
@@ -1044,9 +1042,9 @@ namespace NorriRen.Region.Services.Data
         /// <returns></returns>
         public ReturnModel SaveHearAids(conf_modelInfoDto item)
         {
-            // Stores one patient-level hearing-aid choice (ear, aid, modelId, infoId) through
-            // selector 5 and reports the new record id. Msg copies the store's message on both
-            // branches, so callers can show it whether the save worked or not.
+            // Stores one patient-level hearing-aid choice (ear, aid, modelId, infoId, sessionId)
+            // through selector 5 and reports the new record id. Msg copies the store's message on
+            // both branches, so callers can show it whether the save worked or not.
             try
             {
                 ReturnModel returnModel = new ReturnModel();
@@ -1056,6 +1054,7 @@ namespace NorriRen.Region.Services.Data
                 patientHearingAidsInfoModel.aid = item.aid;
                 patientHearingAidsInfoModel.modelId = item.modelId;
                 patientHearingAidsInfoModel.infoId = item.infoId;
+                patientHearingAidsInfoModel.sessionId = item.sessionId;
                 patientHearingAidsInfoModel.createTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
                 patientHearingAidsInfoModel.isUpload = 0;
                 patientHearingAidsInfoModel.requestId = Guid.NewGuid();
