@@ -7,8 +7,9 @@
  *   H01: WDRC item k of program_configs[mode]: gain = low_level_gain above lower_threshold
  *        reduced by (1 - 1/compress_ratio) per dB; yMax = 120 + agco (agco <= 0).
  *   A16: gain at 65 = 2 * eq[k] (eq 0..20), +5 - nr at 50, -5 at 80; yMax = 120 - 2 * mpoTK[k].
- * Changes (curve data deltas, MPO lists, first fits, assistant suggestions) are written into the
- * cfg sent, which comes back with protocolIndexs = the program (mode) and the channels changed.
+ * Changes (curve data deltas, MPO lists, first fits, assistant suggestions: "gain" and "band" of
+ * the question's row in data.json) are written into the cfg sent, which comes back with
+ * protocolIndexs = the program (mode) and the channels changed.
  * Languages and the assistant's topics and questions come from data.json.
  */
 using Newtonsoft.Json.Linq;
@@ -62,14 +63,15 @@ namespace NorriRenServer
             return list;
         }
 
-        // data rows: big, center, small deltas per channel; mpoList: new agco (H01) or mpoTK (A16).
+        // data rows: big, center, small deltas per channel (an A16 channel has one gain: their
+        // sum); mpoList: new agco (H01) or mpoTK (A16).
         static JToken Adjust(JToken d, bool a16)
         {
             List<int> mpo = d["mpoList"]?.ToObject<List<int>>() ?? new List<int>();
             return Change(d, a16, (k, g) =>
             {
                 int big = Delta(d, 0, k), center = Delta(d, 1, k), small = Delta(d, 2, k);
-                return (g[0] + small + center, g[1] + center + (small + big) / 2.0, g[2] + big + center, k < mpo.Count ? mpo[k] : null);
+                return (g[0] + small + center, g[1] + small + center + big, g[2] + big + center, k < mpo.Count ? mpo[k] : null);
             });
         }
 
@@ -85,12 +87,13 @@ namespace NorriRenServer
             });
         }
 
-        // Suggestion id n: channels 0-4, 5-10 or 11-15 by (n - 1) % 3, 2 dB more gain when
-        // (n - 1) / 3 is even, else 2 dB less.
+        // The suggestion's row in data.json gives the dB to add ("gain") and the channels
+        // ("band": low 0-4, mid 5-10, high 11-15, all).
         static JToken Assistant(JToken d, bool a16)
         {
-            long n = (long)d["assistantId"] - 1;
-            int from = new[] { 0, 5, 11 }[n % 3], to = new[] { 4, 10, 15 }[n % 3], step = n / 3 % 2 == 0 ? 2 : -2;
+            JToken row = Data()["assistant"].First(x => (long)x["assistantId"] == (long)d["assistantId"]);
+            int step = (int)row["gain"];
+            (int from, int to) = (string)row["band"] switch { "low" => (0, 4), "mid" => (5, 10), "high" => (11, 15), _ => (0, 15) };
             return Change(d, a16, (k, g) => k < from || k > to ? (g[0], g[1], g[2], null) : (g[0] + step, g[1] + step, g[2] + step, null));
         }
 
@@ -164,13 +167,13 @@ namespace NorriRenServer
         // Linear between the points of a target row (audiogram frequencies, or evenly spread).
         static double At(double[] row, double f)
         {
-            if (row == null || row.Length == 0)
+            if (row == null || row.Length < 2)
             {
-                return 0;
+                return row?.FirstOrDefault() ?? 0;
             }
-            double[] x = row.Length == Freqs.Length ? Freqs : Enumerable.Range(0, row.Length).Select(i => 125 + i * 7875.0 / Math.Max(1, row.Length - 1)).ToArray();
-            int j = Math.Clamp(Array.FindIndex(x, v => v >= f), 1, row.Length - 1);
-            return row.Length == 1 ? row[0] : row[j - 1] + (row[j] - row[j - 1]) * Math.Clamp((f - x[j - 1]) / (x[j] - x[j - 1]), 0, 1);
+            double[] x = row.Length == Freqs.Length ? Freqs : Enumerable.Range(0, row.Length).Select(i => 125 + i * 7875.0 / (row.Length - 1)).ToArray();
+            int j = Math.Clamp(Array.FindIndex(x, v => v >= f) is int i && i >= 0 ? i : row.Length - 1, 1, row.Length - 1);
+            return row[j - 1] + (row[j] - row[j - 1]) * Math.Clamp((f - x[j - 1]) / (x[j] - x[j - 1]), 0, 1);
         }
 
         static JToken ByLanguage(string section, JToken d) =>
