@@ -5,8 +5,6 @@
  * processing.
  */
 using CommunityToolkit.Mvvm.Messaging;
-using HandyControl.Tools;
-using NorriRen.Desk.Core.Services;
 using NorriRen.Desk.Core.ViewModels;
 using NorriRen.Net.Model;
 using Newtonsoft.Json.Linq;
@@ -44,6 +42,11 @@ namespace NorriRen.Desk.Core
         }
         public static void NavigationSerice()
         {
+        }
+
+        private void Window_Closing(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            ((MianViewModel)DataContext).CloseCommand.Execute(e);
         }
 
         /// <summary>

@@ -19,6 +19,7 @@ using Newtonsoft.Json;
 using SkiaSharp;
 using System;
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
 
 namespace NorriRen.Desk.Core.Common
 {
@@ -390,10 +391,10 @@ namespace NorriRen.Desk.Core.Common
         }
 
         /// <summary>
-        /// Fills one ear of a new AudiogramListModel from a saved session audiogram. ear 0 writes
-        /// the four "left" series and ear 1 writes the four "right" series. Each record is placed
+        /// Fills one ear of a new AudiogramListModel from a saved session audiogram. ear 1 writes
+        /// the four "left" series and ear 0 writes the four "right" series. Each record is placed
         /// by matching its frequency string, not by its position, so record order in the input does
-        /// not matter. For example, a record {frequency "500", value "35"} in ac with ear 0 sets
+        /// not matter. For example, a record {frequency "500", value "35"} in ac with ear 1 sets
         /// _observableValuesAcleft[2] to an ObservableValue of 35. Slots for frequencies that have
         /// no record keep whatever the new model put there.
         /// </summary>
@@ -402,10 +403,10 @@ namespace NorriRen.Desk.Core.Common
             // A new model is created on every call, so one call fills only one ear. Getting both
             // ears requires merging two results elsewhere.
             AudiogramListModel audiogramListModel = new AudiogramListModel();
-            // ear 0 selects the left-ear series. The value must be exactly 0. Values other than 0
+            // ear 1 selects the left-ear series. The value must be exactly 1. Values other than 0
             // or 1 match neither branch, and the model is returned with nothing written by this
             // method.
-            if (audiogram.ear == 0)
+            if (audiogram.ear == 1)
             {
                 // Walks every ac record. A null ac array throws NullReferenceException here,
                 // before bc, mcl or ucl are read.
@@ -947,10 +948,10 @@ namespace NorriRen.Desk.Core.Common
                     }
                 }
             }
-            // This is a separate if, not an else. An ear value of 0 fails this test, so the
-            // left-ear pass above is the only one that runs for 0. Only ear 1 reaches the
+            // This is a separate if, not an else. An ear value of 1 fails this test, so the
+            // left-ear pass above is the only one that runs for 1. Only ear 0 reaches the
             // right-ear series below.
-            if (audiogram.ear == 1)
+            if (audiogram.ear == 0)
             {
                 // Same frequency-to-slot rules as the left-ear ac pass, written into
                 // _observableValuesAcright instead.
@@ -1341,7 +1342,7 @@ namespace NorriRen.Desk.Core.Common
                     }
                 }
                 // The ucl records fill _observableValuesUclright, which is the last series written
-                // for ear 1.
+                // for ear 0.
                 foreach (var digit in audiogram.ucl)
                 {
                     if (digit.frequency == "125")
@@ -1472,6 +1473,21 @@ namespace NorriRen.Desk.Core.Common
             // Returns the model with only the selected ear's four series filled. The other ear's
             // series are left as the new model created them.
             return audiogramListModel;
+        }
+
+        /// <summary>
+        /// One ear's chart series (AC, BC, MCL, UCL), each bound to its eleven-slot collection, so a
+        /// slot written there shows in the chart at once.
+        /// </summary>
+        public static ObservableCollection<ISeries> AudiogramSeries(ObservableCollection<ObservableValue> ac, ObservableCollection<ObservableValue> bc, ObservableCollection<ObservableValue> mcl, ObservableCollection<ObservableValue> ucl)
+        {
+            return new ObservableCollection<ISeries>
+            {
+                new LineSeries<ObservableValue> { Name = "AC", Values = ac, Fill = null },
+                new LineSeries<ObservableValue> { Name = "BC", Values = bc, Fill = null },
+                new LineSeries<ObservableValue> { Name = "MCL", Values = mcl, Fill = null },
+                new LineSeries<ObservableValue> { Name = "UCL", Values = ucl, Fill = null },
+            };
         }
     }
 }

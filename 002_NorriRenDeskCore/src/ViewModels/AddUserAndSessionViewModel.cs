@@ -8,10 +8,8 @@
  */
 using CommunityToolkit.Mvvm.ComponentModel;
 using GalaSoft.MvvmLight.Command;
-using HandyControl.Data;
 using HandyControl.Tools.Extension;
 using NorriRen.Desk.Core.Common;
-using NorriRen.Desk.Core.Model;
 using NorriRen.Desk.Core.Views;
 using NorriRen.Net.Model;
 using NorriRen.Net.Model.Data;
@@ -392,6 +390,9 @@ namespace NorriRen.Desk.Core.ViewModels
             Patient.homeTelephone = homeTelephone;
             Patient.workTelephone = workTelephone;
             Patient.email = email;
+            Patient.country = country;
+            Patient.mobileTelePhone = mobileTelePhone;
+            Patient.postalCode = postalCode;
             Patient.province = province;
             Patient.city = city;
             Patient.address1 = address1;
@@ -479,6 +480,9 @@ namespace NorriRen.Desk.Core.ViewModels
                 Patient.homeTelephone = homeTelephone;
                 Patient.workTelephone = workTelephone;
                 Patient.email = email;
+                Patient.country = country;
+                Patient.mobileTelePhone = mobileTelePhone;
+                Patient.postalCode = postalCode;
                 Patient.province = province;
                 Patient.city = city;
                 Patient.address1 = address1;
@@ -582,6 +586,9 @@ namespace NorriRen.Desk.Core.ViewModels
                     homeTelephone = PatientInfo.homeTelephone;
                     workTelephone = PatientInfo.workTelephone;
                     email = PatientInfo.email;
+                    country = PatientInfo.country;
+                    mobileTelePhone = PatientInfo.mobileTelePhone;
+                    postalCode = PatientInfo.postalCode;
                     province = PatientInfo.province;
                     city = PatientInfo.city;
                     address1 = PatientInfo.address1;

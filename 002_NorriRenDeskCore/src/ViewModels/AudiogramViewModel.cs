@@ -47,8 +47,7 @@ public partial class AudiogramViewModel : ObservableObject
     /// <summary>
     /// Every persistence call in this class goes through this service: inserting and updating ear
     /// records, looking up existing records by ear, reading all records for a session and setting
-    /// session state. Nothing here assigns it, so it must be set before any save, load or
-    /// navigation command runs.
+    /// session state. The constructor takes it from the host.
     /// </summary>
     protected readonly IPatientInfoServices IPatientInfoServices;
 
@@ -75,32 +74,44 @@ public partial class AudiogramViewModel : ObservableObject
     /// </summary>
     private readonly ObservableCollection<ObservableValue> _observableValuesUclleft;
     /// <summary>
-    /// Right-ear AC levels with the same layout as the left ones; ear 1 in stored records maps
+    /// Right-ear AC levels with the same layout as the left ones; ear 0 in stored records maps
     /// here, and ACLeftCopy and ACRightCopy move slot objects between this and the left AC
     /// collection.
     /// </summary>
     private readonly ObservableCollection<ObservableValue> _observableValuesAcright;
     /// <summary>
-    /// Right-ear BC levels, filled from records with ear 1 and written out as the right-ear record.
+    /// Right-ear BC levels, filled from records with ear 0 and written out as the right-ear record.
     /// </summary>
     private readonly ObservableCollection<ObservableValue> _observableValuesBcright;
     /// <summary>
-    /// Right-ear MCL levels, filled from records with ear 1 and written out as the right-ear
+    /// Right-ear MCL levels, filled from records with ear 0 and written out as the right-ear
     /// record.
     /// </summary>
     private readonly ObservableCollection<ObservableValue> _observableValuesMclright;
     /// <summary>
-    /// Right-ear UCL levels, filled from records with ear 1 and written out as the right-ear
+    /// Right-ear UCL levels, filled from records with ear 0 and written out as the right-ear
     /// record.
     /// </summary>
     private readonly ObservableCollection<ObservableValue> _observableValuesUclright;
 
     /// <summary>
-    /// Only gives both axis properties empty arrays. The series collections and the eight value
-    /// collections are not set here.
+    /// Takes the service from the host, creates the eight empty eleven-slot collections and the
+    /// two series bound to them, gives both axis properties empty arrays and then loads the
+    /// session's stored audiogram, if any.
     /// </summary>
     public AudiogramViewModel()
     {
+        IPatientInfoServices = App.Current._host?.Services.GetService<IPatientInfoServices>();
+        _observableValuesAcleft = new() { null, null, null, null, null, null, null, null, null, null, null };
+        _observableValuesBcleft = new() { null, null, null, null, null, null, null, null, null, null, null };
+        _observableValuesMclleft = new() { null, null, null, null, null, null, null, null, null, null, null };
+        _observableValuesUclleft = new() { null, null, null, null, null, null, null, null, null, null, null };
+        _observableValuesAcright = new() { null, null, null, null, null, null, null, null, null, null, null };
+        _observableValuesBcright = new() { null, null, null, null, null, null, null, null, null, null, null };
+        _observableValuesMclright = new() { null, null, null, null, null, null, null, null, null, null, null };
+        _observableValuesUclright = new() { null, null, null, null, null, null, null, null, null, null, null };
+        SeriesLeft = PublicHelper.AudiogramSeries(_observableValuesAcleft, _observableValuesBcleft, _observableValuesMclleft, _observableValuesUclleft);
+        SeriesRight = PublicHelper.AudiogramSeries(_observableValuesAcright, _observableValuesBcright, _observableValuesMclright, _observableValuesUclright);
         #region Live Charts
        
         // An empty array, not null, so a binding that reads the axes right after construction
@@ -113,6 +124,7 @@ public partial class AudiogramViewModel : ObservableObject
         {
         };
         #endregion
+        GetAudiogramInfo();
     }
 
     /// <summary>
@@ -1053,6 +1065,8 @@ public partial class AudiogramViewModel : ObservableObject
             // Stays false when neither ear has data, which leads to the prompt and a false return.
             // When both ears are saved, the right ear's result overwrites the left's.
             var audigramsave = false;
+            // The shared list is rebuilt from this save, so it holds one entry per ear.
+            MianViewModel.VM.Overall_Audiogram.Clear();
             //判断左耳保存数据类型
             if (verifyAudiogrammodel(leftacList) || verifyAudiogrammodel(leftbcList) || verifyAudiogrammodel(leftmclList) || verifyAudiogrammodel(lefrtuclList))
             {
@@ -1062,11 +1076,11 @@ public partial class AudiogramViewModel : ObservableObject
                 var aUsData = jsonAudiogramHelper.AudiogramJosnHelper(leftacList, leftbcList, leftmclList, lefrtuclList);
                 SessionAudiogramInfoModel Leftsaudiogram = new SessionAudiogramInfoModel();
                 // The patient id comes from overall_Prent and the session id from Overall_Session
-                // on the shared main view model. Ear 0 marks the left-ear record.
+                // on the shared main view model. Ear 1 marks the left-ear record.
                 Leftsaudiogram.infoId = MianViewModel.VM.overall_Prent.infoId;
                 Leftsaudiogram.sessionId = MianViewModel.VM.Overall_Session.sessionId;
                 Leftsaudiogram.noah4Guid = "";
-                Leftsaudiogram.ear = 0;
+                Leftsaudiogram.ear = 1;
                 Leftsaudiogram.ac = aUsData.ac;
                 Leftsaudiogram.bc = aUsData.bc;
                 Leftsaudiogram.mcl = aUsData.mcl;
@@ -1080,15 +1094,13 @@ public partial class AudiogramViewModel : ObservableObject
                 // save runs afterwards and replaces it.
                 audigramsave = IPatientInfoServices.SaveAudiogramInfo(Leftsaudiogram);
 
-                // The in-memory copy keeps the raw slot lists, not the helper's converted values,
-                // and is appended on every save rather than replacing an earlier entry for the
-                // same ear.
+                // The in-memory copy keeps the raw slot lists, not the helper's converted values.
                 Overall_Audiogram overall_Leftsaudiogram = new Overall_Audiogram();
                 overall_Leftsaudiogram.sessionId = Leftsaudiogram.sessionId;
                 overall_Leftsaudiogram.infoId = Leftsaudiogram.infoId;
                 // Copies the record's audiogramId as it stands after the save call.
                 overall_Leftsaudiogram.audiogramId = Leftsaudiogram.audiogramId;
-                overall_Leftsaudiogram.ear = 0;
+                overall_Leftsaudiogram.ear = 1;
                 overall_Leftsaudiogram.ac = leftacList;
                 overall_Leftsaudiogram.bc = leftbcList;
                 overall_Leftsaudiogram.mcl = leftmclList;
@@ -1099,14 +1111,14 @@ public partial class AudiogramViewModel : ObservableObject
             //判断右耳保存数据类型
             if (verifyAudiogrammodel(rightacList) || verifyAudiogrammodel(rightbcList) || verifyAudiogrammodel(rightmclList) || verifyAudiogrammodel(rightuclList))
             {
-                // Same steps as the left ear with the right-ear lists and ear set to 1.
+                // Same steps as the left ear with the right-ear lists and ear set to 0.
                 PublicHelper jsonAudiogramHelper = new PublicHelper();
                 var aUsData = jsonAudiogramHelper.AudiogramJosnHelper(rightacList, rightbcList, rightmclList, rightuclList);
                 SessionAudiogramInfoModel Rightsaudiogram = new SessionAudiogramInfoModel();
                 Rightsaudiogram.infoId = MianViewModel.VM.overall_Prent.infoId;
                 Rightsaudiogram.sessionId = MianViewModel.VM.Overall_Session.sessionId;
                 Rightsaudiogram.noah4Guid = "";
-                Rightsaudiogram.ear = 1;
+                Rightsaudiogram.ear = 0;
                 Rightsaudiogram.ac = aUsData.ac;
                 Rightsaudiogram.bc = aUsData.bc;
                 Rightsaudiogram.mcl = aUsData.mcl;
@@ -1120,7 +1132,7 @@ public partial class AudiogramViewModel : ObservableObject
                 overall_Rightsaudiogram.sessionId = Rightsaudiogram.sessionId;
                 overall_Rightsaudiogram.infoId = Rightsaudiogram.infoId;
                 overall_Rightsaudiogram.audiogramId = Rightsaudiogram.audiogramId;
-                overall_Rightsaudiogram.ear = 1;
+                overall_Rightsaudiogram.ear = 0;
                 overall_Rightsaudiogram.ac = rightacList;
                 overall_Rightsaudiogram.bc = rightbcList;
                 overall_Rightsaudiogram.mcl = rightmclList;
@@ -1167,6 +1179,8 @@ public partial class AudiogramViewModel : ObservableObject
             // Stays false when neither ear has data; when both ears are processed, the right ear's
             // result replaces the left's.
             var audigramUpdate = false;
+            // The shared list is rebuilt from this save, so it holds one entry per ear.
+            MianViewModel.VM.Overall_Audiogram.Clear();
             //判断左耳更新数据类型
             if (verifyAudiogrammodel(leftacList) || verifyAudiogrammodel(leftbcList) || verifyAudiogrammodel(leftmclList) || verifyAudiogrammodel(lefrtuclList))
             {
@@ -1176,16 +1190,16 @@ public partial class AudiogramViewModel : ObservableObject
                 Leftsaudiogram.infoId = MianViewModel.VM.overall_Prent.infoId;
                 Leftsaudiogram.sessionId = MianViewModel.VM.Overall_Session.sessionId;
                 Leftsaudiogram.noah4Guid = "";
-                Leftsaudiogram.ear = 0;
+                Leftsaudiogram.ear = 1;
                 Leftsaudiogram.ac = aUsData.ac;
                 Leftsaudiogram.bc = aUsData.bc;
                 Leftsaudiogram.mcl = aUsData.mcl;
                 Leftsaudiogram.ucl = aUsData.ucl;
                 Leftsaudiogram.createTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
                 Leftsaudiogram.isUpload = 0;
-                // Looks up existing rows for this patient, session and ear 0; the count alone
+                // Looks up existing rows for this patient, session and ear 1; the count alone
                 // chooses between update and insert.
-                var LeftsaudiogramInfos = IPatientInfoServices.GetAudiogramInfoResuultsByEar(MianViewModel.VM.overall_Prent.infoId, MianViewModel.VM.Overall_Session.sessionId, 0);
+                var LeftsaudiogramInfos = IPatientInfoServices.GetAudiogramInfoResuultsByEar(MianViewModel.VM.overall_Prent.infoId, MianViewModel.VM.Overall_Session.sessionId, 1);
 
                 if (LeftsaudiogramInfos.Count > 0)
                 {
@@ -1200,7 +1214,7 @@ public partial class AudiogramViewModel : ObservableObject
                 overall_Leftsaudiogram.sessionId = Leftsaudiogram.sessionId;
                 overall_Leftsaudiogram.infoId = Leftsaudiogram.infoId;
                 overall_Leftsaudiogram.audiogramId = Leftsaudiogram.audiogramId;
-                overall_Leftsaudiogram.ear = 0;
+                overall_Leftsaudiogram.ear = 1;
                 overall_Leftsaudiogram.ac = leftacList;
                 overall_Leftsaudiogram.bc = leftbcList;
                 overall_Leftsaudiogram.mcl = leftmclList;
@@ -1216,7 +1230,7 @@ public partial class AudiogramViewModel : ObservableObject
                 Rightsaudiogram.infoId = MianViewModel.VM.overall_Prent.infoId;
                 Rightsaudiogram.sessionId = MianViewModel.VM.Overall_Session.sessionId;
                 Rightsaudiogram.noah4Guid = "";
-                Rightsaudiogram.ear = 1;
+                Rightsaudiogram.ear = 0;
                 Rightsaudiogram.ac = aUsData.ac;
                 Rightsaudiogram.bc = aUsData.bc;
                 Rightsaudiogram.mcl = aUsData.mcl;
@@ -1227,8 +1241,8 @@ public partial class AudiogramViewModel : ObservableObject
                 // insert.
                 Rightsaudiogram.requestId = Guid.NewGuid();
 
-                // Same lookup as the left ear, with ear 1.
-                var rightsaudiogramInfos = IPatientInfoServices.GetAudiogramInfoResuultsByEar(MianViewModel.VM.overall_Prent.infoId, MianViewModel.VM.Overall_Session.sessionId, 1);
+                // Same lookup as the left ear, with ear 0.
+                var rightsaudiogramInfos = IPatientInfoServices.GetAudiogramInfoResuultsByEar(MianViewModel.VM.overall_Prent.infoId, MianViewModel.VM.Overall_Session.sessionId, 0);
                 if (rightsaudiogramInfos.Count > 0)
                 {
                     audigramUpdate = IPatientInfoServices.UpdateAudiogramInfoResults(Rightsaudiogram);
@@ -1241,13 +1255,11 @@ public partial class AudiogramViewModel : ObservableObject
                 overall_Rightsaudiogram.sessionId = Rightsaudiogram.sessionId;
                 overall_Rightsaudiogram.infoId = Rightsaudiogram.infoId;
                 overall_Rightsaudiogram.audiogramId = Rightsaudiogram.audiogramId;
-                overall_Rightsaudiogram.ear = 1;
+                overall_Rightsaudiogram.ear = 0;
                 overall_Rightsaudiogram.ac = rightacList;
                 overall_Rightsaudiogram.bc = rightbcList;
                 overall_Rightsaudiogram.mcl = rightmclList;
                 overall_Rightsaudiogram.ucl = rightuclList;
-                // Appends another entry on every call, so repeated saves add more entries to
-                // Overall_Audiogram.
                 MianViewModel.VM.Overall_Audiogram.Add(overall_Rightsaudiogram);
             }
             // Same prompt and false return as in Save.
@@ -1287,12 +1299,12 @@ public partial class AudiogramViewModel : ObservableObject
             {
                 AudiogramaddOrUpdate = 0;
             }
-            // Ear 0 fills the left collections and ear 1 the right ones; records with any other
+            // Ear 1 fills the left collections and ear 0 the right ones; records with any other
             // ear value are ignored. If several records have the same ear, later ones overwrite
             // earlier ones slot by slot.
             foreach (var item in loginInfoshow)
             {
-                if (item.ear == 0)
+                if (item.ear == 1)
                 {
                     // Frequencies must match these exact strings. The mapping is 125→0, 250→1,
                     // 500→2, 750→3, 1000→4, 1500→5, 2000→6, 3000→7, 4000→8, 6000→9, 8000→10;
@@ -1802,8 +1814,8 @@ public partial class AudiogramViewModel : ObservableObject
                     }
                 }
                 // Right-ear records fill the right collections with the same eleven-slot mapping;
-                // ear 1 matches what Save and Uodate write for the right ear.
-                if (item.ear == 1)
+                // ear 0 matches what Save and Uodate write for the right ear.
+                if (item.ear == 0)
                 {
                     foreach (var acaAcRigt in item.ac)
                     {

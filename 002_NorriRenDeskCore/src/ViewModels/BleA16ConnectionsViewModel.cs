@@ -206,7 +206,7 @@ namespace NorriRen.Desk.Core.ViewModels
         [RelayCommand]
         public void removeHearingAid_Right(LiveChartsCore.Kernel.Events.PointerCommandArgs args)
         {
-
+            removeHearingAid_Right();
         }
         /// <summary>
         /// 助听器remove_L
@@ -214,7 +214,7 @@ namespace NorriRen.Desk.Core.ViewModels
         [RelayCommand]
         public void removeHearingAid_Left(LiveChartsCore.Kernel.Events.PointerCommandArgs args)
         {
-
+            removeHearingAid_Lef();
         }
         /// <summary>
         /// 跳转下一下
@@ -348,7 +348,7 @@ namespace NorriRen.Desk.Core.ViewModels
 
                         // Wraps the scanned list in a new ObservableCollection, so the view
                         // rebinds to it as a whole.
-                        ScanBleModels = new ObservableCollection<ScanBleModelDto>(scanBleModel);
+                        _dispatcher.Invoke(() => ScanBleModels = new ObservableCollection<ScanBleModelDto>(scanBleModel));
                         ScanNum = ScanBleModels.Count;
                         // On a successful scan, hides the busy indicator, re-enables the buttons
                         // and shows both ear placeholders.

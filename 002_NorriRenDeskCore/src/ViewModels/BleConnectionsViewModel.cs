@@ -167,6 +167,7 @@ namespace NorriRen.Desk.Core.ViewModels
         [RelayCommand]
         public void removeHearingAid_Right(PointerCommandArgs args)
         {
+            removeHearingAid_Right();
         }
 
         /// <summary>
@@ -176,7 +177,7 @@ namespace NorriRen.Desk.Core.ViewModels
         [RelayCommand]
         public void removeHearingAid_Left(PointerCommandArgs args)
         {
-
+            removeHearingAid_Lef();
         }
 
         /// <summary>

@@ -12,12 +12,9 @@ using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 using HandyControl.Controls;
 using NorriRen.Desk.Core.Resources;
-using NorriRen.Desk.Core.ViewNavigator.Navigation.Interface;
 using NorriRen.Desk.Core.Views;
-using NorriRen.Infrastructure.CustomToast;
 using NorriRen.Net.Model.Data;
 using NorriRen.Net.Model.ViewModels.DTO;
-using NorriRen.Net.Model.ViewModels.View;
 using NorriRen.Region.IServices.Ble;
 using NorriRen.Region.IServices.Data;
 using LiveChartsCore.Kernel.Events;
@@ -83,11 +80,10 @@ namespace NorriRen.Desk.Core.ViewModels
         protected readonly IPatientInfoServices IPatientInfoServices;
         int _scanNum = 0;
         /// <summary>
-        /// Set only through ScanBleModels. BleInitialize skips a null list, but BtnIsEnabled,
-        /// LoadSelectHearingAid_info and taskLoadhearingAid read Count directly, so the list must
-        /// be set before they run.
+        /// Starts empty and is set only through ScanBleModels; this page never scans, so the loops
+        /// that read its Count find no entries.
         /// </summary>
-        private ObservableCollection<ScanBleModelDto> _scanBleModels;
+        private ObservableCollection<ScanBleModelDto> _scanBleModels = new ObservableCollection<ScanBleModelDto>();
         /// <summary>
         /// For each side the _none field and the plain field are set to opposite values: _none is
         /// shown while that side is empty, and the plain one is shown once an aid is connected or
@@ -259,7 +255,7 @@ namespace NorriRen.Desk.Core.ViewModels
         [RelayCommand]
         public void removeHearingAid_Right(PointerCommandArgs args)
         {
-
+            removeHearingAid_Right();
         }
         /// <summary>
         /// 单击命令
@@ -267,6 +263,7 @@ namespace NorriRen.Desk.Core.ViewModels
         [RelayCommand]
         public void removeHearingAid_Left(PointerCommandArgs args)
         {
+            removeHearingAid_Lef();
         }
 
         /// <summary>
@@ -793,8 +790,8 @@ namespace NorriRen.Desk.Core.ViewModels
             }
         }
         /// <summary>
-        /// Clears the left side. The panel swap, the new empty selection and the cleared shared
-        /// state are queued on the dispatcher from a long-running task. The busy-state and Next
+        /// Disconnects the left side; on success the panel swap, the empty selection and the cleared
+        /// shared state are queued on the dispatcher from a long-running task. The busy-state and Next
         /// assignments after BeginInvoke do not wait for that queued block, so they can take effect
         /// before it.
         /// </summary>
@@ -807,6 +804,7 @@ namespace NorriRen.Desk.Core.ViewModels
 
                 Task task = Task.Factory.StartNew(() =>
                 {
+                    if (IBleOperationServices.Disc(SelectHearingAid_left.channel, true))
                     _dispatcher.BeginInvoke(new Action(() =>
                     {
                         SelectHearingAid_Vis_left_none = System.Windows.Visibility.Visible;
@@ -838,6 +836,7 @@ namespace NorriRen.Desk.Core.ViewModels
                 LoadLine_vis = System.Windows.Visibility.Visible;
                 Task task = Task.Factory.StartNew(() =>
                 {
+                    if (IBleOperationServices.Disc(SelectHearingAid_right.channel, true))
                     _dispatcher.BeginInvoke(new Action(() =>
                     {
                         SelectHearingAid_Vis_rightt_none = System.Windows.Visibility.Visible;

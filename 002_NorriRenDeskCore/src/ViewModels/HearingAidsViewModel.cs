@@ -9,9 +9,9 @@
  * 0 means right and 1 means left throughout.
  */
 using CommunityToolkit.Mvvm.Input;
-using HandyControl.Data;
 using NorriRen.Desk.Core.Common;
 using NorriRen.Net.Model.ViewModels.DTO;
+using NorriRen.Net.Model.ViewModels.OVERALL;
 using NorriRen.Region.IServices.Data;
 using NorriRen.Region.Services.Data;
 using Microsoft.Extensions.DependencyInjection;
@@ -26,7 +26,7 @@ using NorriRen.Desk.Core.Views.Ble;
 using Growl = HandyControl.Controls.Growl;
 namespace NorriRen.Desk.Core.ViewModels
 {
-    public class HearingAidsViewModel : ViewModelBase
+    public partial class HearingAidsViewModel : ViewModelBase
     {
 
         /// <summary>
@@ -495,6 +495,7 @@ namespace NorriRen.Desk.Core.ViewModels
 
                     int LanguageId = MianViewModel.VM.SelectlanguageVaule.Id;
                     _list = IPatientInfoServices.GetconfModelInfo(LanguageId);
+                    H01dataList = _list.Where(x => x.seriesName == "H01").ToList();
                     XlinedataList = _list.Where(x => x.seriesName == "Xline").ToList();
                     Sonus7EdataList = _list.Where(x => x.seriesName == "Sonus 7E").ToList();
                     AlitusdataList = _list.Where(x => x.seriesName == "Alitus").ToList();
@@ -511,6 +512,7 @@ namespace NorriRen.Desk.Core.ViewModels
                 else
                 {
                     _list = IPatientInfoServices.GetconfModelInfo(1);
+                    H01dataList = _list.Where(x => x.seriesName == "H01").ToList();
                     XlinedataList = _list.Where(x => x.seriesName == "Xline").ToList();
                     Sonus7EdataList = _list.Where(x => x.seriesName == "Sonus 7E").ToList();
                     AlitusdataList = _list.Where(x => x.seriesName == "Alitus").ToList();
@@ -553,6 +555,7 @@ namespace NorriRen.Desk.Core.ViewModels
                 // overall_Prent and Overall_Session must already be set on MianViewModel.VM, since
                 // their ids are read without checks.
                 var _list = IPatientInfoServices.GetHearingAid(MianViewModel.VM.overall_Prent.infoId, MianViewModel.VM.Overall_Session.sessionId, LanguageId);
+                MianViewModel.VM.Overall_Hearing_Aids = _list.Select(x => new Overall_Hearing_Aid { sessionId = x.sessionId, infoId = x.infoId, ear = x.ear, aid = x.aid, seriesName = x.seriesName, name = x.name, receiver = x.receiver, earplug = x.earplug }).ToList();
 
                 // With no stored devices, the selections and selectEar 0 from the constructor stay
                 // in place.

@@ -8,7 +8,6 @@
  * the session's step, and delete actions ask for confirmation first.
  */
 using GalaSoft.MvvmLight.Command;
-using HandyControl.Data;
 using NorriRen.Desk.Core.Common;
 using NorriRen.Desk.Core.Resources;
 using NorriRen.Desk.Core.Views;
@@ -19,6 +18,7 @@ using NorriRen.Region.IServices.Data;
 using LiveChartsCore;
 using LiveChartsCore.Defaults;
 using LiveChartsCore.SkiaSharpView;
+using Microsoft.Extensions.DependencyInjection;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -125,7 +125,7 @@ namespace NorriRen.Desk.Core.ViewModels
         }
         /// <summary>
         /// Visibility of the left audiogram area. It starts collapsed, and the loaders in this
-        /// class only ever set it to Collapsed again after filling a left-ear snapshot.
+        /// class make it visible after filling a left-ear snapshot.
         /// </summary>
         private Visibility _left_audiogram = Visibility.Collapsed;
         public Visibility LeftAudiogram
@@ -138,8 +138,8 @@ namespace NorriRen.Desk.Core.ViewModels
             }
         }
         /// <summary>
-        /// Right counterpart of LeftAudiogram. It also starts collapsed, and the ear 1 loaders set
-        /// it to Collapsed after each right snapshot.
+        /// Right counterpart of LeftAudiogram. It also starts collapsed, and the right-ear loaders
+        /// make it visible after each right snapshot.
         /// </summary>
         private Visibility _rigth_audiogram = Visibility.Collapsed;
         public Visibility RigthAudiogram
@@ -182,8 +182,7 @@ namespace NorriRen.Desk.Core.ViewModels
         }
 
         /// <summary>
-        /// GetAudiogramInfo collapses this panel on every patient selection, and no code in this
-        /// class sets it to Visible.
+        /// GetAudiogramInfo shows this panel once a patient is selected.
         /// </summary>
         private Visibility _uservisibilty = Visibility.Collapsed;
         public Visibility Uservisibilty
@@ -196,8 +195,8 @@ namespace NorriRen.Desk.Core.ViewModels
             }
         }
         /// <summary>
-        /// Series collections for the two ears, exposed for binding. This class neither assigns nor
-        /// fills them.
+        /// Series collections for the two ears, exposed for binding. The constructor binds them to
+        /// the static buffers, so each load shows in the charts.
         /// </summary>
         public ObservableCollection<ISeries> SeriesLeft { get; set; }
 
@@ -289,8 +288,8 @@ namespace NorriRen.Desk.Core.ViewModels
         private static ObservableCollection<ObservableValue> _observableValuesMclleft = new() { null, null, null, null, null, null, null, null, null, null, null };
         private static ObservableCollection<ObservableValue> _observableValuesUclleft = new() { null, null, null, null, null, null, null, null, null, null, null };
         /// <summary>
-        /// The right-ear buffers mirror the left ones slot for slot. Records with ear 1 are written
-        /// here, and records with ear 0 go to the left buffers above.
+        /// The right-ear buffers mirror the left ones slot for slot. Records with ear 0 are written
+        /// here, and records with ear 1 go to the left buffers above.
         /// </summary>
         private static ObservableCollection<ObservableValue> _observableValuesAcright = new() { null, null, null, null, null, null, null, null, null, null, null };
         private static ObservableCollection<ObservableValue> _observableValuesBcright = new() { null, null, null, null, null, null, null, null, null, null, null };
@@ -333,6 +332,20 @@ namespace NorriRen.Desk.Core.ViewModels
         }
 
         /// <summary>
+        /// Takes the patient service from the host, publishes this instance as VM, binds the two
+        /// charts to the static buffers and loads the first page.
+        /// </summary>
+        public UserHomeViewModel()
+        {
+            IPatientInfoServices = App.Current._host?.Services.GetService<IPatientInfoServices>();
+            VM = this;
+            SeriesLeft = PublicHelper.AudiogramSeries(_observableValuesAcleft, _observableValuesBcleft, _observableValuesMclleft, _observableValuesUclleft);
+            SeriesRight = PublicHelper.AudiogramSeries(_observableValuesAcright, _observableValuesBcright, _observableValuesMclright, _observableValuesUclright);
+            PageIndex = 1;
+            QueryUserInfo(PageIndex, 20);
+        }
+
+        /// <summary>
         /// Each read of this property builds a new RelayCommand around PageUpdated. The command
         /// passes on HandyControl's page-changed event data, whose Info value PageUpdated treats as
         /// a one-based page number.
@@ -366,15 +379,14 @@ namespace NorriRen.Desk.Core.ViewModels
             });
         }
         /// <summary>
-        /// Calls the same AddUserAndSessionClick handler, so it also starts from empty shared
-        /// patient and session objects. UpdateUserAndSessionClick, which keeps the patient's ids
-        /// and names, is a separate public method and is not reached through this command.
+        /// Opens the entry view for the selected patient through UpdateUserAndSessionClick, which
+        /// keeps the patient's ids and names.
         /// </summary>
         public ICommand UpdateUserAndSessionCommand
         {
             get => new DelegateCommand(obj =>
             {
-                AddUserAndSessionClick();
+                UpdateUserAndSessionClick(DataSelect);
             });
         }
         /// <summary>
@@ -492,6 +504,8 @@ namespace NorriRen.Desk.Core.ViewModels
                             MianViewModel.VM.overall_selectItemleft = item;
                         }
                     }
+                    // Sets Amachinetype from the aids' series, so the steps open the pages for them.
+                    GetHearingAid(MianViewModel.VM.overall_Prent.infoId, MianViewModel.VM.Overall_Session.sessionId);
                     // Maps the session step to the navigation bar index. Step 0 gives -1, and
                     // steps 1 to 5 give the same number, so step 3 gives index 3. Any other step
                     // leaves the index unchanged.
@@ -573,8 +587,8 @@ namespace NorriRen.Desk.Core.ViewModels
                 {
                     lanugageid = 1;
                 }
-                // Only the shared overall device fields are updated here. This view model's panel
-                // visibilities and selectItem properties are left as they were.
+                // Only the shared overall device fields are updated here; GetHearingAid below also
+                // sets this view model's panel visibilities and selectItem properties.
                 var conf_modelInfoDtos1 = IPatientInfoServices.GetHearingAid(MianViewModel.VM.overall_Prent.infoId, MianViewModel.VM.Overall_Session.sessionId, lanugageid);
 
                 // Ear 0 goes to the right device slot and any other ear value to the left one. A
@@ -591,6 +605,8 @@ namespace NorriRen.Desk.Core.ViewModels
                         MianViewModel.VM.overall_selectItemleft = item;
                     }
                 }
+                // Sets Amachinetype from the aids' series, so the steps open the pages for them.
+                GetHearingAid(MianViewModel.VM.overall_Prent.infoId, MianViewModel.VM.Overall_Session.sessionId);
                 // Step 0 sends the navigation bar to index -1, and steps 1 to 5 select the
                 // matching index. A step outside that range, say 7, leaves the bar where it was.
                 switch (MianViewModel.VM.Overall_Session.step)
@@ -740,7 +756,7 @@ namespace NorriRen.Desk.Core.ViewModels
                     // including 0, the Gel text.
                     DataSelect.ganderStr = DataSelect.gender == 1 ? Man : DataSelect.gender == 2 ? girl : gel;
 
-                    Uservisibilty = Visibility.Collapsed;
+                    Uservisibilty = Visibility.Visible;
                     // Clearing all 88 slots first keeps an earlier patient's values out of any ear
                     // or frequency this patient's records leave out. Each cleared slot raises its
                     // own Replace notification on its collection.
@@ -861,10 +877,10 @@ namespace NorriRen.Desk.Core.ViewModels
                             // overwrites only the slots it names, and both snapshots are added.
                             foreach (var item in sessionAudiogramInfoModels)
                             {
-                                // Records with ear 0 fill the left buffers, and the block after
-                                // this one handles ear 1. A record with any other ear value is
+                                // Records with ear 1 fill the left buffers, and the block after
+                                // this one handles ear 0. A record with any other ear value is
                                 // skipped entirely.
-                                if (item.ear == 0)
+                                if (item.ear == 1)
                                 {
                                     // Each point is matched by exact string comparison on its
                                     // frequency, so a point whose frequency is not one of the
@@ -1490,10 +1506,10 @@ namespace NorriRen.Desk.Core.ViewModels
                                     overall_Audiogram.sessionId = item.sessionId;
                                     overall_Audiogram.infoId = item.infoId;
                                     overall_Audiogram.audiogramId = item.audiogramId;
-                                    // The snapshot's ear is fixed to 0 here, the same code that
+                                    // The snapshot's ear is fixed to 1 here, the same code that
                                     // selected this block, so consumers of Overall_Audiogram can
                                     // tell the two ears apart.
-                                    overall_Audiogram.ear = 0;
+                                    overall_Audiogram.ear = 1;
                                     overall_Audiogram.ac = _observableValuesAcleft.ToList<ObservableValue>();
                                     overall_Audiogram.bc = _observableValuesBcleft.ToList<ObservableValue>();
                                     overall_Audiogram.mcl = _observableValuesMclleft.ToList<ObservableValue>();
@@ -1502,14 +1518,14 @@ namespace NorriRen.Desk.Core.ViewModels
                                     // which other screens read for the current session's
                                     // audiogram.
                                     MianViewModel.VM.Overall_Audiogram.Add(overall_Audiogram);
-                                    LeftAudiogram = Visibility.Collapsed;
+                                    LeftAudiogram = Visibility.Visible;
                                 }
-                                // This is a separate if, not else if. An ear 0 record cannot also
+                                // This is a separate if, not else if. An ear 1 record cannot also
                                 // match it, and any ear value other than 0 or 1 matches neither
                                 // block.
-                                if (item.ear == 1)
+                                if (item.ear == 0)
                                 {
-                                    // Ear 1 records fill the four right buffers, with the same
+                                    // Ear 0 records fill the four right buffers, with the same
                                     // frequency-to-slot mapping as the left side.
                                     foreach (var item1 in item.ac)
                                     {
@@ -2101,20 +2117,20 @@ namespace NorriRen.Desk.Core.ViewModels
                                             }
                                         }
                                     }
-                                    // Right-ear snapshot with ear 1. The copied lists each keep
+                                    // Right-ear snapshot with ear 0. The copied lists each keep
                                     // all 11 slots, including nulls, so a consumer can use the
                                     // same index to find the frequency.
                                     Overall_Audiogram overall_Audiogram = new Overall_Audiogram();
                                     overall_Audiogram.sessionId = item.sessionId;
                                     overall_Audiogram.infoId = item.infoId;
                                     overall_Audiogram.audiogramId = item.audiogramId;
-                                    overall_Audiogram.ear = 1;
+                                    overall_Audiogram.ear = 0;
                                     overall_Audiogram.ac = _observableValuesAcright.ToList<ObservableValue>();
                                     overall_Audiogram.bc = _observableValuesBcright.ToList<ObservableValue>();
                                     overall_Audiogram.mcl = _observableValuesMclright.ToList<ObservableValue>();
                                     overall_Audiogram.ucl = _observableValuesUclright.ToList<ObservableValue>();
                                     MianViewModel.VM.Overall_Audiogram.Add(overall_Audiogram);
-                                    RigthAudiogram = Visibility.Collapsed;
+                                    RigthAudiogram = Visibility.Visible;
                                 }
                             }
 
@@ -2273,9 +2289,9 @@ namespace NorriRen.Desk.Core.ViewModels
                 // ear with no record stay null from the clear above.
                 foreach (var item in sessionAudiogramInfoModels)
                 {
-                    // Ear 0 records fill the left buffers; ear 1 is handled in the block after
+                    // Ear 1 records fill the left buffers; ear 0 is handled in the block after
                     // this one.
-                    if (item.ear == 0)
+                    if (item.ear == 1)
                     {
                         // Left ac points are matched by exact frequency string. A point whose
                         // frequency string is not in the list of eleven is dropped without error.
@@ -2881,19 +2897,19 @@ namespace NorriRen.Desk.Core.ViewModels
                         overall_Audiogram.sessionId = item.sessionId;
                         overall_Audiogram.infoId = item.infoId;
                         overall_Audiogram.audiogramId = item.audiogramId;
-                        overall_Audiogram.ear = 0;
+                        overall_Audiogram.ear = 1;
                         overall_Audiogram.ac = _observableValuesAcleft.ToList<ObservableValue>();
                         overall_Audiogram.bc = _observableValuesBcleft.ToList<ObservableValue>();
                         overall_Audiogram.mcl = _observableValuesMclleft.ToList<ObservableValue>();
                         overall_Audiogram.ucl = _observableValuesUclleft.ToList<ObservableValue>();
                         MianViewModel.VM.Overall_Audiogram.Add(overall_Audiogram);
-                        // Left area visibility is set to Collapsed after each left snapshot, as in
+                        // Left area is made visible after each left snapshot, as in
                         // GetAudiogramInfo.
-                        LeftAudiogram = Visibility.Collapsed;
+                        LeftAudiogram = Visibility.Visible;
                     }
-                    // Only ear value 1 reaches the right buffers; an ear 0 record was already
+                    // Only ear value 0 reaches the right buffers; an ear 1 record was already
                     // handled above.
-                    if (item.ear == 1)
+                    if (item.ear == 0)
                     {
                         // Right ac points. A value of "25" at 500 becomes 25.0 in slot 2.
                         foreach (var item1 in item.ac)
@@ -3486,18 +3502,18 @@ namespace NorriRen.Desk.Core.ViewModels
                             }
                         }
                         // The right snapshot is built and added the same way as the left one, with
-                        // ear set to 1.
+                        // ear set to 0.
                         Overall_Audiogram overall_Audiogram = new Overall_Audiogram();
                         overall_Audiogram.sessionId = item.sessionId;
                         overall_Audiogram.infoId = item.infoId;
                         overall_Audiogram.audiogramId = item.audiogramId;
-                        overall_Audiogram.ear = 1;
+                        overall_Audiogram.ear = 0;
                         overall_Audiogram.ac = _observableValuesAcright.ToList<ObservableValue>();
                         overall_Audiogram.bc = _observableValuesBcright.ToList<ObservableValue>();
                         overall_Audiogram.mcl = _observableValuesMclright.ToList<ObservableValue>();
                         overall_Audiogram.ucl = _observableValuesUclright.ToList<ObservableValue>();
                         MianViewModel.VM.Overall_Audiogram.Add(overall_Audiogram);
-                        RigthAudiogram = Visibility.Collapsed;
+                        RigthAudiogram = Visibility.Visible;
                     }
                 }
             }
@@ -3592,11 +3608,11 @@ namespace NorriRen.Desk.Core.ViewModels
                             selectItemright = item;
                             MianViewModel.VM.overall_selectItemright = item;
                             selectItemright.aid = null;
-                            // Series "H01" or "D18" give Amachinetype 1, "A16" gives 2, and any
-                            // other series leaves the previous value. Both ears write it, so the
-                            // last record processed decides: a right "A16" followed by a left
-                            // "H01" ends at 1.
-                            if (item.seriesName == "H01" || item.seriesName == "D18")
+                            // Series "H01" or "Pima EQ" (the D18 series) give Amachinetype 1,
+                            // "A16" gives 2, and any other series leaves the previous value. Both
+                            // ears write it, so the last record processed decides: a right "A16"
+                            // followed by a left "H01" ends at 1.
+                            if (item.seriesName == "H01" || item.seriesName == "Pima EQ")
                             {
                                 MianViewModel.VM.Amachinetype = 1;
                             }
@@ -3612,7 +3628,7 @@ namespace NorriRen.Desk.Core.ViewModels
                             selectItemleft = item;
                             MianViewModel.VM.overall_selectItemleft = item;
                             selectItemleft.aid = null;
-                            if (item.seriesName == "H01" || item.seriesName == "D18")
+                            if (item.seriesName == "H01" || item.seriesName == "Pima EQ")
                             {
                                 MianViewModel.VM.Amachinetype = 1;
                             }

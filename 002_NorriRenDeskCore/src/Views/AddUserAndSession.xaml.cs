@@ -2,7 +2,6 @@
  * Code-behind for the page that adds users and sessions; it only loads its XAML and exposes a
  * static pack URI that navigation code can use to reach the page.
  */
-using NorriRen.Desk.Core.Controls;
 using NorriRen.Desk.Core.ViewModels;
 using NorriRen.Region.Services;
 using System;

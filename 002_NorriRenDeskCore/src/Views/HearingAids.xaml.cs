@@ -25,6 +25,7 @@ namespace NorriRen.Desk.Core.Views
         {
             VM = new HearingAidsViewModel();
             InitializeComponent();
+            DataContext = VM;
         }
 
         private void ListBox_SelectionChanged(object sender, SelectionChangedEventArgs e)

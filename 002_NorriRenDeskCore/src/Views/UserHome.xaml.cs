@@ -85,6 +85,18 @@ namespace NorriRen.Desk.Core.Views
             }
         }
 
+        private void Page_Click(object sender, RoutedEventArgs e)
+        {
+            // The pager's buttons carry -1 or 1 in Tag; PageUpdated cuts the cached list to the
+            // new page.
+            int page = VM.PageIndex + Convert.ToInt32(((Button)sender).Tag);
+            if (page >= 1 && page <= VM.PageCount)
+            {
+                VM.PageIndex = page;
+                VM.PageUpdatedCmd.Execute(new FunctionEventArgs<int>(page));
+            }
+        }
+
         private void Delect_Session_Click(object sender, RoutedEventArgs e)
         {
             Button button = (Button)sender;

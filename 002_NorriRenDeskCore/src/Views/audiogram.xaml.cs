@@ -2,9 +2,6 @@
  * Code-behind for the audiogram chart page. The constructor only loads the XAML, and ViewPath
  * gives the pack URI of Views/Audiogram.xaml, so a frame can navigate to the page by URI.
  */
-using NorriRen.Desk.Core.Controls;
-using NorriRen.Desk.Core.Extension;
-using NorriRen.Desk.Core.ViewModels.Audiograms;
 using NorriRen.Desk.Core.ViewModels;
 using NorriRen.Net.Model;
 using NorriRen.Region.IServices.Algorithm;

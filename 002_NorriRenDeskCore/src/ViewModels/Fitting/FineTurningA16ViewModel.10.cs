@@ -9,9 +9,6 @@
  */
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
-using NorriRen.Desk.Core.Services;
-using NorriRen.Net.Model;
-using System.Windows;
 
 namespace NorriRen.Desk.Core.ViewModels.Fitting
 {

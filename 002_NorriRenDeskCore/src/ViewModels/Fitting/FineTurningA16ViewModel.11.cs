@@ -8,41 +8,8 @@
  * column click can leave each other's groups mixed, and a click on a mixed group selects all of
  * it.
  */
-using Microsoft.Extensions.Hosting;
-using System.Windows.Controls;
-using System.Windows.Media;
 using CommunityToolkit.Mvvm.Input;
 using CommunityToolkit.Mvvm.ComponentModel;
-using NorriRen.Infrastructure.Models;
-using NorriRen.Desk.Core.Views.Abstract;
-using NorriRen.Desk.Core.Views.Fitting;
-using NorriRen.Desk.Core.Models.Base;
-using NorriRen.Desk.Core.Models.Fitting;
-using NorriRen.Desk.Parsing.Enums.FittingCapSetting;
-using NorriRen.Desk.Parsing.WTRAN.Abstract.IModels.GetBackInfoModel;
-using NorriRen.Desk.Parsing.WTRAN.Abstract.IModels.SetInfoModel;
-using NorriRen.Desk.Parsing.WTRAN.Abstract.IModels.SetInfoModel.SetRecSHaLevels;
-using NorriRen.Desk.Parsing.WTRAN.Packets;
-using NorriRen.Desk.Parsing.WTRAN.Packets.GetBackInfoPackets;
-using NorriRen.Desk.Parsing.WTRAN.Packets.SetInfoPackets;
-using NorriRen.Desk.Parsing.WTRAN.Packets.SetInfoPackets.SetRecSHaLevelsPackets;
-using NorriRen.Desk.Core.ViewModels.InNo;
-using NorriRen.Desk.Core.ViewModels.Fitting.MicDigCalibration;
-using NorriRen.Desk.Parsing.HelperClasses;
-using HandyControl.Controls;
-using TabControl = System.Windows.Controls.TabControl;
-using TabItem = System.Windows.Controls.TabItem;
-using DataGrid = System.Windows.Controls.DataGrid;
-using Color = System.Windows.Media.Color;
-using NorriRen.Desk.Core.Utils;
-using NorriRen.Models;
-using System.Net.Sockets;
-using Path = System.Windows.Shapes.Path;
-using Button = System.Windows.Controls.Button;
-using NorriRen.Desk.Core.Views.UserControls;
-using NorriRen.Desk.Core.Views.Abstract.Dialogs;
-using LiveChartsCore.Geo;
-using MessageBox = HandyControl.Controls.MessageBox;
 
 namespace NorriRen.Desk.Core.ViewModels.Fitting
 {

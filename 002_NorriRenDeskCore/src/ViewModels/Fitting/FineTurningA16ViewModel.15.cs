@@ -5,23 +5,7 @@
  * "0" or "1" to GetTargetCurve, together with the left and right language states from
  * MianViewModel.VM.
  */
-using GalaSoft.MvvmLight;
-using HandyControl.Controls;
-using HandyControl.Data;
-using NorriRen.Desk.Core.Models.MesurementView;
-using NorriRen.Desk.Core.Models.Resource;
-using NorriRen.Desk.Core.Request;
 using NorriRen.Desk.Core.Resources;
-using NorriRen.Desk.Core.Resources.Culture;
-using NorriRen.Desk.Core.Utils;
-using NorriRen.Desk.Core.Utils.EventBus;
-using NorriRen.Desk.Core.Utils.TimeUtils;
-using NorriRen.Desk.Core.ViewModels.MeasuredView;
-using NorriRen.Net.Model.Results.ResultsMesurementView;
-using NorriRen.Net.Model.Results.ResultsResource;
-using NorriRen.Net.Model.Tables;
-using NorriRen.Net.Model.Tables.ResEntitys;
-using LiveChartsCore.Defaults;
 using System;
 using System.Windows;
 

@@ -8,34 +8,18 @@
  * SeriesLeft and SeriesRight, so each chart shows three gray target lines and three output lines
  * bound to the new collections.
  */
-using Com.MideRia.HalModule.DeviceModel;
 
 using CommunityToolkit.Mvvm.ComponentModel;
-using GalaSoft.MvvmLight.Messaging;
 
-using HandyControl.Controls;
 
 using NorriRen.Desk.Core.Common;
-using NorriRen.Desk.Core.Consts;
-using NorriRen.Desk.Core.Models;
-using NorriRen.Infrastructure.Views;
 using NorriRen.Net.Model.ViewModels.DTO;
-using NorriRen.Net.Model.ViewModels.HPIS;
-using NorriRen.Region.Mvvm;
 
 using LiveChartsCore;
 using LiveChartsCore.Defaults;
-using LiveChartsCore.Drawing;
-using LiveChartsCore.Kernel;
-using LiveChartsCore.Kernel.Events;
-using LiveChartsCore.Measure;
 using LiveChartsCore.SkiaSharpView;
-using LiveChartsCore.SkiaSharpView.Drawing;
-using LiveChartsCore.SkiaSharpView.Drawing.Geometries;
 using LiveChartsCore.SkiaSharpView.Painting;
 using LiveChartsCore.SkiaSharpView.Painting.Effects;
-using LiveChartsCore.SkiaSharpView.VisualElements;
-using LiveChartsCore.SkiaSharpView.WPF;
 
 using SkiaSharp;
 
@@ -43,7 +27,6 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Windows;
-using System.Windows.Controls;
 
 namespace NorriRen.Desk.Core.ViewModels.Fitting
 {

@@ -10,12 +10,7 @@
 using System;
 using System.Collections.Generic;
 using CommunityToolkit.Mvvm.ComponentModel;
-using NorriRen.Net.Model.Algorithm.Gain.OutModel;
-using NorriRen.Net.Model.Common;
-using NorriRen.Net.Model.ViewModels.DTO;
-using LiveChartsCore;
 using LiveChartsCore.Defaults;
-using static NorriRen.Net.Model.ViewModels.DTO.mpoDataDTO;
 
 namespace NorriRen.Desk.Core.ViewModels.Fitting
 {

@@ -11,7 +11,6 @@
 using System;
 using System.Collections.Generic;
 using CommunityToolkit.Mvvm.ComponentModel;
-using CommunityToolkit.Mvvm.Input;
 using NorriRen.Net.Model.Data;
 using NorriRen.Net.Model.ViewModels.DTO;
 using LiveChartsCore.Defaults;
@@ -254,7 +253,7 @@ namespace NorriRen.Desk.Core.ViewModels.Fitting
                         }
                         else
                         {
-                            x.cfg = MianViewModel.VM.ASPinfoModel_left_A16.cfg.cfg;
+                            x.cfg = MianViewModel.VM.ASPinfoModel_right_A16.cfg.cfg;
                             // From here on, the gain branch repeats the reference plotting with
                             // curveGain in place of curve, again sending row 2 to big, row 1 to
                             // center and row 0 to small.
@@ -402,7 +401,7 @@ namespace NorriRen.Desk.Core.ViewModels.Fitting
                        // step above threw, the right device keeps its old configuration. After
                        // this line, the next request for the right ear starts from the returned
                        // configuration.
-                       this.MianViewModel.VM.ASPinfoModel_right_A16.cfg.cfg = d.cfg;
+                       MianViewModel.VM.ASPinfoModel_right_A16.cfg.cfg = d.cfg;
                     }
 
                 }
@@ -723,7 +722,7 @@ namespace NorriRen.Desk.Core.ViewModels.Fitting
                        // The left device's configuration is replaced last, after all left fields
                        // are set. An exception anywhere in the left branch leaves it unchanged,
                        // but a right configuration already stored by this call stays replaced.
-                       this.MianViewModel.VM.ASPinfoModel_left_A16.cfg.cfg = d.cfg;
+                       MianViewModel.VM.ASPinfoModel_left_A16.cfg.cfg = d.cfg;
                     }
                  
                 }

@@ -10,23 +10,13 @@
  */
 using CommunityToolkit.Mvvm.ComponentModel;
 using NorriRen.Desk.Core.Common;
-using NorriRen.Infrastructure;
-using NorriRen.Net.Model;
-using NorriRen.Net.Model.Common;
 using NorriRen.Net.Model.Data;
 using NorriRen.Region.IServices.Ble;
-using LiveChartsCore;
 using LiveChartsCore.Defaults;
 using LiveChartsCore.SkiaSharpView;
-using LiveChartsCore.SkiaSharpView.Extensions;
-using LiveChartsCore.SkiaSharpView.Painting;
-using SkiaSharp;
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using System.Windows;
-using System.Windows.Threading;
-using static NorriRen.Net.Model.Common.Enums;
 
 namespace NorriRen.Desk.Core.ViewModels.Fitting
 {
@@ -315,6 +305,7 @@ namespace NorriRen.Desk.Core.ViewModels.Fitting
                 dspmsg.channel = channel;
                 dspmsg.DI0 = Modelselect;
                 dspmsg.DI1 = "0x03";
+                dspmsg.cfg = ear == 0 ? MianViewModel.VM.ASPinfoModel_right_A16.cfg.cfg : MianViewModel.VM.ASPinfoModel_left_A16.cfg.cfg;
                 //判断是否能继续调试
                 LoadingCircleVisibility = Visibility.Visible;
                 IsEnabledAll = false;
@@ -371,6 +362,7 @@ namespace NorriRen.Desk.Core.ViewModels.Fitting
                             // The second argument is 0 for the right ear and 1 for the left, the
                             // same numbering as the ear parameter.
                             var data1 = IBleOperationServices.DataA16(dspMsg, 0);
+                            EqQueueSent();
                         }
                         if (QueueDenoise_right.Count > 0)
                         {
@@ -386,6 +378,7 @@ namespace NorriRen.Desk.Core.ViewModels.Fitting
                         {
                             conf_dspModelA16 dspMsg = QueueEqMsg_left.Dequeue();
                             var data = IBleOperationServices.DataA16(dspMsg, 1);
+                            EqQueueSent();
                         }
                         if (QueueDenoise_left.Count > 0)
                         {

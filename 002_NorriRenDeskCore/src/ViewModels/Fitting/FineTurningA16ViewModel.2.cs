@@ -8,18 +8,6 @@
  * notification.
  */
 using CommunityToolkit.Mvvm.ComponentModel;
-using CommunityToolkit.Mvvm.Input;
-using HandyControl.Controls;
-using NorriRen.BasicData.Enums;
-using NorriRen.BasicData.Utils;
-using NorriRen.Desk.Core.Device;
-using NorriRen.Desk.Core.Model;
-using NorriRen.Desk.Core.Model.A16;
-using NorriRen.Desk.Core.Model.FitModles;
-using NorriRen.Desk.Core.Notifications;
-using NorriRen.Desk.Core.Utils.Charts;
-using NorriRen.Infrastructure;
-using System.Windows;
 using System.Windows.Media;
 
 namespace NorriRen.Desk.Core.ViewModels.Fitting

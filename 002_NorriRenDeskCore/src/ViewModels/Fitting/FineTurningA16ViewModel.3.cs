@@ -11,7 +11,6 @@ using CommunityToolkit.Mvvm.ComponentModel;
 using NorriRen.Desk.Core.Common;
 using NorriRen.Net.Model.Data;
 using System.Collections.Generic;
-using System.Windows;
 using System.Windows.Media;
 using Brushes = System.Windows.Media.Brushes;
 

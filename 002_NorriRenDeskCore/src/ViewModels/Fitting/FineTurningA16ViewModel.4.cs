@@ -12,18 +12,8 @@
  */
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
-using GalaSoft.MvvmLight.Messaging;
-using HandyControl.Controls;
-using NorriRen.Desk.Core.ViewModels.Product;
-using NorriRen.Desk.Core.Views.Component;
-using NorriRen.Desk.Core.Views.Product;
-using NorriRen.Desk.Core.Views.Program;
-using NorriRen.Infrastructure.Log;
-using NorriRen.Infrastructure.Properties;
-using NorriRen.Infrastructure.SerialPortHelper;
 using LiveChartsCore;
 using LiveChartsCore.SkiaSharpView;
-using System;
 using System.Collections.ObjectModel;
 using System.Windows;
 

@@ -9,7 +9,6 @@
  */
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
-using System.Windows;
 using System.Windows.Media;
 namespace NorriRen.Desk.Core.ViewModels.Fitting
 {

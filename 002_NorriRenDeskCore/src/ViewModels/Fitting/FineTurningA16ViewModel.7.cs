@@ -8,31 +8,6 @@
  */
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
-using NorriRen.Desk.Core.Base;
-using NorriRen.Desk.Core.Commons;
-using NorriRen.Desk.Core.Enums;
-using NorriRen.Desk.Core.Enums.Base;
-using NorriRen.Desk.Core.Interfaces;
-using NorriRen.Desk.Core.Messages;
-using NorriRen.Desk.Core.Models;
-using NorriRen.Desk.Core.Models.Base;
-using NorriRen.Desk.Core.ViewModels.Fitting;
-using NorriRen.Infrastructure;
-using NorriRen.Net.Interfaces;
-using NorriRen.Region.IServices;
-using NorriRen.Region.Services;
-using NorriRen.Region.Services.Interfaces;
-using NorriRen.Region.Services.LogServices;
-using LiveChartsCore.Defaults;
-using LiveChartsCore.Geo;
-using LiveChartsCore.SkiaSharpView;
-using LiveChartsCore.SkiaSharpView.SKCharts;
-using LiveChartsCore;
-using S2C.IServices;
-using System.Windows;
-using System.Windows.Controls;
-using System.Windows.Threading;
-using NorriRen.Desk.Core.Models.InstrumentTools;
 
 namespace NorriRen.Desk.Core.ViewModels.Fitting
 {

@@ -10,22 +10,6 @@
  */
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
-using NorriRen.Desk.Core.Model;
-using NorriRen.Desk.Core.Helpers;
-using NorriRen.Desk.Core.Services.DataService;
-using LiveChartsCore;
-using LiveChartsCore.Defaults;
-using LiveChartsCore.Drawing;
-using LiveChartsCore.Kernel;
-using LiveChartsCore.Kernel.Events;
-using LiveChartsCore.Measure;
-using LiveChartsCore.SkiaSharpView;
-using LiveChartsCore.SkiaSharpView.Drawing.Geometries;
-using LiveChartsCore.SkiaSharpView.Painting;
-using LiveChartsCore.SkiaSharpView.Painting.Effects;
-using LiveChartsCore.SkiaSharpView.WPF;
-using LiveChartsCore.VisualElements;
-using SkiaSharp;
 
 namespace NorriRen.Desk.Core.ViewModels.Fitting
 {

@@ -9,9 +9,7 @@
  */
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
-using NorriRen.Desk.Core.Extensions;
 using NorriRen.Net.Model;
-using NorriRen.Net.Model.Messsges;
 
 namespace NorriRen.Desk.Core.ViewModels.Fitting
 {

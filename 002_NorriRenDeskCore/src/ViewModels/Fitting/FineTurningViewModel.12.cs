@@ -9,20 +9,12 @@
  * chosen program before any code reads program_configs[model] or builds a request.
  */
 using NorriRen.Desk.Core.Common;
-using NorriRen.Desk.Core.Common.ICommon;
-using NorriRen.Desk.Core.Model;
-using NorriRen.Desk.Core.Properties;
-using NorriRen.NET.Services.Globalization;
-using NorriRen.Net.IServices;
 using NorriRen.Net.Model;
 using NorriRen.Net.Model.Data;
-using NorriRen.Net.Model.Data.Parameter;
 using NorriRen.Net.Model.ViewModels;
 using NorriRen.Net.Model.ViewModels.DTO;
-using NorriRen.Net.Model.ViewModels.Real;
 using NorriRen.Region.IServices;
 using NorriRen.Region.Services;
-using Infrastructure.Mvvm;
 using LiveChartsCore;
 using LiveChartsCore.Kernel;
 using LiveChartsCore.SkiaSharpView;
@@ -34,7 +26,6 @@ using System.Windows;
 using System.Windows.Input;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
-using NorriRen.Net.Model.Physics;
 
 namespace NorriRen.Desk.Core.ViewModels.Fitting
 {

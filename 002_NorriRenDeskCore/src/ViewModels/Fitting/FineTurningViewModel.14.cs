@@ -10,8 +10,6 @@
  */
 using CommunityToolkit.Mvvm.ComponentModel;
 using HandyControl.Controls;
-using NorriRen.Desk.Core.Models.Fitting;
-using NorriRen.Desk.Core.Views.Windows;
 using NorriRen.Net.Model.Data;
 using LiveChartsCore.Defaults;
 using log4net;
@@ -20,7 +18,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
-using ComboBox = HandyControl.Controls.ComboBox;
 using Data = NorriRen.Net.Model.Data;
 using List = System.Collections.Generic.List<int>;
 using Path = System.IO.Path;

@@ -8,7 +8,6 @@ using CommunityToolkit.Mvvm.Messaging;
 using System;
 using CommunityToolkit.Mvvm.ComponentModel;
 using System.Windows;
-using NorriRen.Desk.Core.Shared.Message;
 
 namespace NorriRen.Desk.Core.ViewModels.Fitting
 {

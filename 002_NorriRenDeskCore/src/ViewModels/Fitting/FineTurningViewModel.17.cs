@@ -26,7 +26,6 @@ using LiveChartsCore.SkiaSharpView.Painting.Effects;
 using LiveChartsCore.SkiaSharpView.VisualElements;
 using log4net;
 using SkiaSharp;
-using SkiaSharp.Views.WPF;
 using System;
 using System.Collections.Generic;
 using System.Windows;
@@ -34,7 +33,6 @@ using System.Windows.Controls;
 using System.Windows.Media;
 using Point = System.Windows.Point;
 using LiveChartsCore.SkiaSharpView.WPF;
-using SkiaSharp.Views.Desktop;
 using System.Collections.ObjectModel;
 using Microsoft.Extensions.DependencyInjection;
 

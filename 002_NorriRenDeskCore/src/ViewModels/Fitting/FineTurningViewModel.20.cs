@@ -11,10 +11,8 @@
 using CommunityToolkit.Mvvm.ComponentModel;
 using HandyControl.Controls;
 using NorriRen.Desk.Core.Common;
-using NorriRen.Desk.Core.ViewModels.HeadGear;
 using NorriRen.Net.Model;
 using NorriRen.Net.Model.Data;
-using NorriRen.Net.Model.Realize;
 using NorriRen.Region.IServices.Ble;
 using NorriRen.Region.Services;
 using LiveChartsCore.Defaults;

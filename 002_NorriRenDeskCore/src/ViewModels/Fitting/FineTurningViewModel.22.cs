@@ -15,7 +15,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Net.Http.Headers;
-using NorriRen.Desk.Core.Models;
 using System.Windows;
 using NorriRen.Region.Services.Ble;
 using NorriRen.Region.Services.Algorithm;

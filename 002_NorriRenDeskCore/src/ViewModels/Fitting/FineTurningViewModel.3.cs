@@ -12,7 +12,6 @@ using CommunityToolkit.Mvvm.ComponentModel;
 using HandyControl.Controls;
 using HandyControl.Tools.Extension;
 using NorriRen.Desk.Core.Common;
-using NorriRen.Desk.Core.Configs;
 using NorriRen.Desk.Core.ViewModels;
 using NorriRen.Desk.Core.Views;
 using NorriRen.Net.Model;

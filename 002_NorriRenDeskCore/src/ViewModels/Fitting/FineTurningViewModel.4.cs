@@ -9,10 +9,6 @@
  */
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
-using NorriRen.Net.Model.Request.PatientManager;
-using NorriRen.Net.Model.Response.CollectionsMuages;
-using NorriRen.Net.Model.Response.Fitment;
-using IServices;
 using LiveChartsCore;
 using LiveChartsCore.Defaults;
 using LiveChartsCore.Kernel;

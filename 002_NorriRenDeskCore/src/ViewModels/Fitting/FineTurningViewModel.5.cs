@@ -9,24 +9,16 @@
  */
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
-using NorriRen.Infrastructure.Extentions;
-using NorriRen.Infrastructure.Serialize;
-using NorriRen.Net.API.Fitting;
 using NorriRen.Net.Model;
 using NorriRen.Region.IServices;
 using NorriRen.Region.Services;
-using NorriRen.Test.Core.ViewModels;
-using NorriRen.Test.ViewModels;
-using NorriRen.Utils;
-using NorriRen.Utils.Json;
-using NorriRen.Utils.Json.Interface;
-using NorriRen.Utils.Messenger;
 using Newtonsoft.Json.Linq;
 using SkiaSharp;
 using System.Runtime.CompilerServices;
 using System.Security.Policy;
 using System.Windows;
 using System.Windows.Media;
+using Colors = System.Windows.Media.Brushes;
 
 namespace NorriRen.Desk.Core.ViewModels.Fitting;
 public partial class FineTurningViewModel : ObservableObject

@@ -9,13 +9,6 @@
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 using HandyControl.Controls;
-using HandyControl.Data;
-using NorriRen.Infrastructure.Domins;
-using NorriRen.Infrastructure.Services;
-using NorriRen.Net.Model.Constants;
-using NorriRen.Net.Model.EMuns;
-using NorriRen.Net.Model.Models;
-using NorriRen.Net.Model.Models.Libraires;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Hosting;
 using Microsoft.Win32;

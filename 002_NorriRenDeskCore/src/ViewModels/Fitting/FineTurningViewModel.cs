@@ -12,13 +12,7 @@ using System.Windows;
 using System.Windows.Media;
 using CommunityToolkit.Mvvm.ComponentModel;
 using NorriRen.Infrastructure;
-using NorriRen.Net.Model.Commons;
-using NorriRen.Net.Model.ViewFittingModel.ShowModel;
-using NorriRen.Region.Infrastructure.Const;
-using NorriRen.Region.Infrastructure.Enums;
-using NorriRen.Region.Infrastructure.Exe;
 using NorriRen.Region.IServices;
-using static NorriRen.Region.Infrastructure.Exe.ExeCore;
 
 
 namespace NorriRen.Desk.Core.ViewModels.Fitting

@@ -19,8 +19,8 @@ using LiveChartsCore.SkiaSharpView;
 using LiveChartsCore.SkiaSharpView.Drawing.Geometries;
 using LiveChartsCore.SkiaSharpView.Painting;
 using LiveChartsCore.SkiaSharpView.Painting.Effects;
-using NorriRen.Net.Model.ViewModels.OVERALL;
 using Newtonsoft.Json;
+using Microsoft.Extensions.DependencyInjection;
 using SkiaSharp;
 using System;
 using System.Collections.Generic;
@@ -39,6 +39,20 @@ namespace NorriRen.Desk.Core.ViewModels.Fitting
         /// inside this class can assign it.
         /// </summary>
         public static PreFittingA16ViewModel VM { get; private set; }
+
+        public PreFittingA16ViewModel()
+        {
+            IAlgorithmServices = App.Current._host?.Services.GetService<IAlgorithmServices>();
+            IPatientInfoServices = App.Current._host?.Services.GetService<IPatientInfoServices>();
+            VM = this;
+            Visibliltty_left = Visibility.Hidden;
+            Visibliltty_right = Visibility.Hidden;
+            FlyingVisibilityinfo = Visibility.Hidden;
+            XAxes = new Axis[] { new Axis() };
+            LocationSource = new ObservableCollection<LocationRoad>();
+            LocaCurvilinearModel();
+            SelectLocation = LocationSource[0];
+        }
 
         /// <summary>
         /// Left chart's device curve for the 80 dB input: GetCurveData fills it from index 2 of

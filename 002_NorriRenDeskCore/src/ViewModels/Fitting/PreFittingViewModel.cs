@@ -20,22 +20,16 @@ using LiveChartsCore;
 using SkiaSharp;
 using LiveChartsCore.SkiaSharpView.Painting.Effects;
 using LiveChartsCore.SkiaSharpView.Painting;
-using NorriRen.Region.IServices;
 using NorriRen.Region.IServices.Algorithm;
 using NorriRen.Region.IServices.Data;
 using NorriRen.Net.Model.Data;
 using NorriRen.Net.Model.ViewModels.DTO;
 using Newtonsoft.Json;
+using Microsoft.Extensions.DependencyInjection;
 using NorriRen.Desk.Core.Common;
-using NorriRen.Net.Model.ViewModels;
-using NorriRen.Net.Model.ViewModels.SmartFit;
-using NorriRen.Net.Model.Dto;
 using NorriRen.Desk.Core.Resources;
-using NorriRen.Desk.Core.Utils;
 using LiveChartsCore.SkiaSharpView.Drawing.Geometries;
-using NorriRen.Net.Model.Entity;
 using NorriRen.Desk.Core.Views.Fitting;
-using System.Windows.Controls;
 
 namespace NorriRen.Desk.Core.ViewModels.Fitting
 {
@@ -477,6 +471,20 @@ namespace NorriRen.Desk.Core.ViewModels.Fitting
         {
             get;
             private set;
+        }
+
+        public PreFittingViewModel()
+        {
+            IAlgorithmServices = App.Current._host?.Services.GetService<IAlgorithmServices>();
+            IPatientInfoServices = App.Current._host?.Services.GetService<IPatientInfoServices>();
+            VM = this;
+            Visibliltty_left = Visibility.Hidden;
+            Visibliltty_right = Visibility.Hidden;
+            FlyingVisibilityinfo = Visibility.Hidden;
+            XAxes = new Axis[] { new Axis() };
+            LocationSource = new ObservableCollection<LocationRoad>();
+            LocaCurvilinearModel();
+            SelectLocation = LocationSource[0];
         }
 
         /// <summary>

@@ -9,11 +9,7 @@
  */
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
-using HandyControl.Controls;
-using HandyControl.Data;
-using HandyControl.Interactivity;
 using HandyControl.Tools;
-using HandyControl.Tools.Extension;
 using NorriRen.Desk.Core.Resources;
 using NorriRen.Desk.Core.ViewModels.Fitting;
 using NorriRen.Desk.Core.Views.Tool;

@@ -8,9 +8,7 @@
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 using NorriRen.Desk.Core.Views.Tool;
-using NorriRen.Infrastructure.Models.Sys;
 using NorriRen.Net.Model.Data;
-using NorriRen.Net.Model.Response;
 using NorriRen.Region.IServices.register;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Hosting;
@@ -81,6 +79,10 @@ namespace NorriRen.Desk.Core.ViewModels.register
             {
                 _isWinClose = value;
                 OnPropertyChanged(nameof(IsWinClose));
+                if (value)
+                {
+                    CloseWindow(App.Current._host?.Services.GetService<Views.register.RegistrationCode>());
+                }
             }
         }
 
@@ -116,6 +118,8 @@ namespace NorriRen.Desk.Core.ViewModels.register
                 // shown before IsWinClose is set, so it is already open when this window is asked
                 // to close.
                 Window window = App.Current._host?.Services.GetRequiredService<MainWindow>();
+                // Dialogs later take Application.Current.MainWindow as their owner.
+                App.Current.MainWindow = window;
 
                 window?.Show();
 

@@ -4,7 +4,6 @@
  */
 using NorriRen.Desk.Core.ViewModels;
 using HandyControl.Controls;
-using NorriRen.Desk.Core.ViewModels.Login;
 using System;
 using System.Windows.Interop;
 

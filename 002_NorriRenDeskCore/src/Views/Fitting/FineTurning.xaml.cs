@@ -69,5 +69,26 @@ namespace NorriRen.Desk.Core.Views.Fitting
         {
             VM.RadioButtonRightCommandClick();
         }
+
+        /// <summary>
+        /// The equalizer sliders send their ear's bands when the mouse is released over them.
+        /// </summary>
+        private void Slider_left_PreviewMouseUp(object sender, MouseButtonEventArgs e)
+        {
+            VM.Sliderleft1Command.Execute(null);
+        }
+
+        private void Slider_right_PreviewMouseUp(object sender, MouseButtonEventArgs e)
+        {
+            VM.Sliderright1Command.Execute(null);
+        }
+
+        /// <summary>
+        /// A topic or question picked in the assistant tree goes to the view model's tree command.
+        /// </summary>
+        private void myTreeView_SelectedItemChanged(object sender, RoutedPropertyChangedEventArgs<object> e)
+        {
+            VM.TreeNodeSelectedCommand.Execute(e.NewValue);
+        }
     }
 }

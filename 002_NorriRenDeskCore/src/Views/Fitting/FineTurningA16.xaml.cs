@@ -6,13 +6,10 @@
  * the scroll viewer as plain MouseWheel events.
  */
 using NorriRen.Desk.Core.ViewModels.Fitting;
-using HandyControl.Controls;
-using HandyControl.Data;
 using System;
 using System.Text.RegularExpressions;
 using System.Windows.Controls;
 using System.Windows.Input;
-using NorriRen.Desk.Core.ViewModels.Records;
 
 namespace NorriRen.Desk.Core.Views.Fitting
 {
@@ -91,6 +88,19 @@ namespace NorriRen.Desk.Core.Views.Fitting
         private void RadioButton_Click_right(object sender, System.Windows.RoutedEventArgs e)
         {
             VM.RadioButtonRightCommandClick();
+        }
+
+        /// <summary>
+        /// 均衡器滑块松开后发送: the equalizer sliders send when the mouse is released over them.
+        /// </summary>
+        private void Slider_left_PreviewMouseUp(object sender, MouseButtonEventArgs e)
+        {
+            VM.Sliderleft1Command.Execute(null);
+        }
+
+        private void Slider_right_PreviewMouseUp(object sender, MouseButtonEventArgs e)
+        {
+            VM.Sliderright1Command.Execute(null);
         }
         /// <summary>
         /// 滚动条滚动传递事件

@@ -1,0 +1,7 @@
+namespace NorriRen.Desk.Core
+{
+    public enum StepStatus
+    {
+        Waiting
+    }
+}
