@@ -366,7 +366,7 @@ namespace NorriRen.Desk.Core.ViewModels
                 }
 
                 // When no devices are stored for the session yet, the first save also jumps to
-                // navigation index 3 and loads the pre-fitting view.
+                // navigation index 3, which loads the pre-fitting view of the aid's chip.
                 if (MianViewModel.VM.Overall_Hearing_Aids.Count>0)
                 {
                     //修改
@@ -376,7 +376,6 @@ namespace NorriRen.Desk.Core.ViewModels
                 {
                     bool  IsOK =IPatientInfoServices.UpdateHearAids(_listed);
                     NavigationBarViewModel.VM.Index = 3;
-                    MianViewModel.VM.Source = NorriRen.Desk.Core.Views.Fitting.PreFitting.ViewPath;
                 }
             }
             catch (Exception ex)

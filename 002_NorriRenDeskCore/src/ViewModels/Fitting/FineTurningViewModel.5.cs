@@ -1,6 +1,6 @@
 /*
  * Handles clicks on one row of 17 left-side cells by recolouring a grid of 68 cells, made of the
- * mpo, big, center and small rows, through settable Color properties on this partial
+ * mpo, big, center and small rows, through settable Brush properties on this partial
  * ObservableObject class. Every method follows the same pattern, with a different index in the mpo
  * row. It first reads that index's current colour and compares its string form with the text
  * Colors.Red prints. If they match, it only greys that one cell. Otherwise it writes all 68
@@ -18,7 +18,7 @@ using System.Runtime.CompilerServices;
 using System.Security.Policy;
 using System.Windows;
 using System.Windows.Media;
-using Colors = System.Windows.Media.Brushes;
+using Colors = System.Windows.Media.Brushes; // the cells are Brush properties: Colors.X here is the brush of that colour
 
 namespace NorriRen.Desk.Core.ViewModels.Fitting;
 public partial class FineTurningViewModel : ObservableObject
