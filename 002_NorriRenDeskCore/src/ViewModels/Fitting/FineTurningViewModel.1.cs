@@ -41,7 +41,7 @@ namespace NorriRen.Desk.Core.ViewModels.Fitting
         }
 
         // Selection brushes: a left cell is on in #326CF3 (the text the gain step looks for), a right cell in red.
-        private static readonly Brush Blue = new SolidColorBrush(Color.FromRgb(0x32, 0x6C, 0xF3));
+        private static readonly Brush Blue = new SolidColorBrush(Color.FromRgb(0x32, 0x6C, 0xF3)).GetAsFrozen() as Brush;
         private static readonly Brush Red = Brushes.Red;
         private static readonly Brush DarkGray = Brushes.DarkGray;
 
