@@ -91,7 +91,7 @@ namespace NorriRen.Desk.Core.Views.Fitting
         }
 
         /// <summary>
-        /// 均衡器滑块松开后发送: the equalizer sliders send when the mouse is released over them.
+        /// The equalizer sliders send their ear's bands when the mouse is released over them.
         /// </summary>
         private void Slider_left_PreviewMouseUp(object sender, MouseButtonEventArgs e)
         {
