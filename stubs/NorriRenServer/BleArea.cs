@@ -45,7 +45,7 @@ namespace NorriRenServer
             Post(app, "disc", b =>
             {
                 int ear = (int?)b["ear"] ?? -1;
-                if (Mac(ear) == null)
+                if (Aid(ear) == null)
                 {
                     return NotConnected(ear);
                 }
@@ -60,23 +60,22 @@ namespace NorriRenServer
             Post(app, "dataA16", DataA16);
         }
 
-        // H01 aids: "3" reads the DSPinfoModel, "4" writes it, "7" locks the settings, "8" with
-        // DI0 "0x0A" reads the aid's id (over the wired programmer when the type is wired).
+        // H01 and D18 aids: "3" reads the DSPinfoModel, "4" writes it, "7" locks the settings, "8"
+        // with DI0 "0x0A" reads the aid's id.
         static IResult Data(JToken b)
         {
             int ear = (int?)b["ear"] ?? -1;
             JToken dsp = b["dsp"];
-            string type = (string)dsp?["protocolType"], mac = Mac(ear);
-            if (type == "8" && (string)dsp["DI0"] == "0x0A")
-            {
-                string id = mac ?? (open && connType == 0 ? (string)Wired(ear)?["mac"] : null);
-                return id == null ? NotConnected(ear) : Reply.Ok(id);
-            }
+            string type = (string)dsp?["protocolType"], mac = Aid(ear);
             if (mac == null)
             {
                 return NotConnected(ear);
             }
-            if ((string)Find("bluetooth", mac)["chipType"] == "A16")
+            if (type == "8" && (string)dsp["DI0"] == "0x0A")
+            {
+                return Reply.Ok(mac);
+            }
+            if ((string)(Find("bluetooth", mac) ?? Find("wired", mac))["chipType"] == "A16")
             {
                 return Reply.Fail(400, "aid " + mac + " is an A16");
             }
@@ -176,6 +175,10 @@ namespace NorriRenServer
         static JToken Find(string list, string mac) => Aids[list].FirstOrDefault(x => (string)x["mac"] == mac);
 
         // channel 1 is the left aid (ear 1), any other channel the right one (ear 0).
+        // The aid on an ear: the one connected over Bluetooth, else, when the type is wired, the
+        // one on the wired programmer.
+        static string Aid(int ear) => Mac(ear) ?? (open && connType == 0 ? (string)Wired(ear)?["mac"] : null);
+
         static JToken Wired(int ear) => Aids["wired"].FirstOrDefault(x => ((int)x["channel"] == 1 ? 1 : 0) == ear);
 
         static JObject State(int ear) => new JObject { ["ear"] = ear, ["connected"] = Mac(ear) != null, ["mac"] = Mac(ear) };

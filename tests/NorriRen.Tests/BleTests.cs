@@ -23,6 +23,7 @@ namespace NorriRen.Tests
         {
             s.Close();
             Assert.True(s.Open());
+            s.ConnType(2);
         }
 
         [Fact]
@@ -84,13 +85,14 @@ namespace NorriRen.Tests
         }
 
         [Fact]
-        public void WiredTypeReadsTheD18IdWhichBluetoothWithoutAidDoesNot()
+        public void WiredTypeReadsTheD18IdAndSettingsWhichBluetoothWithoutAidDoesNot()
         {
             Reopen();
             conf_dspModel id = H01("8");
             id.DI0 = "0x0A";
             Assert.Equal("", s.ConnType(0));
             Assert.Equal("D18-000A01", s.DataD18(id));
+            Assert.NotNull(s.Data(H01("3"), 1));
             s.ConnType(2);
             Assert.Equal("", s.DataD18(id));
         }
@@ -103,6 +105,7 @@ namespace NorriRen.Tests
             Assert.Empty(s.Scan(0));
             Assert.False(s.Conn(0, H01R));
             Assert.True(s.Open());
+            s.ConnType(2);
             Assert.False(s.Conn(0, "00:00:00:00:00:00"));
             Assert.False(s.Disc(1, true));
             Assert.Null(s.DataLock(H01("7"), 1));

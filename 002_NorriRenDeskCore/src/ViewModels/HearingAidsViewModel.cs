@@ -254,9 +254,8 @@ namespace NorriRen.Desk.Core.ViewModels
         {
             if (MianViewModel.VM.Overall_BleConn_Isleft == true || MianViewModel.VM.Overall_BleConn_Isright == true)
             {
-                // On a first save SaveOrUpdate sets Index to 3 and switches
-                // MianViewModel.VM.Source to the pre-fitting view; the assignment below then puts
-                // Index back to 1, while the Source change stays.
+                // On a first save SaveOrUpdate sets Index to 3, which loads the pre-fitting view;
+                // the assignment below then puts Index back to 1 and loads the audiogram view.
                 SaveOrUpdate(false);
                 IPatientInfoServices.UpdateSessionState(MianViewModel.VM.Overall_Session.sessionId, 2);
                 NavigationBarViewModel.VM.Index = 1;

@@ -573,6 +573,7 @@ namespace NorriRen.Desk.Core.ViewModels
                                                 MianViewModel.VM.overall_selectItemleft = SelectHearaidMode_left;
                                                 HearingAidsViewModel.VM.selectEar = 3;
                                                 CloseAction.Invoke();
+                                                return;
                                             }
                                             else
                                             {
@@ -594,6 +595,7 @@ namespace NorriRen.Desk.Core.ViewModels
                                                 MianViewModel.VM.overall_selectItemleft = SelectHearaidMode_left;
                                                 HearingAidsViewModel.VM.selectEar = 3;
                                                 CloseAction.Invoke();
+                                                return;
                                             }
                                             else if (MianViewModel.VM.Overall_Audiogram[1].ear == 1)
                                             {
@@ -603,6 +605,7 @@ namespace NorriRen.Desk.Core.ViewModels
                                                 MianViewModel.VM.overall_selectItemleft = SelectHearaidMode_left;
                                                 HearingAidsViewModel.VM.selectEar = 3;
                                                 CloseAction.Invoke();
+                                                return;
                                             }
                                             else
                                             {
@@ -637,6 +640,7 @@ namespace NorriRen.Desk.Core.ViewModels
                                                 MianViewModel.VM.overall_selectItemright = SelectHearaidMode_right;
                                                 HearingAidsViewModel.VM.selectEar = 2;
                                                 CloseAction.Invoke();
+                                                return;
                                             }
                                             else
                                             {
@@ -658,6 +662,7 @@ namespace NorriRen.Desk.Core.ViewModels
                                                 MianViewModel.VM.overall_selectItemright = SelectHearaidMode_right;
                                                 HearingAidsViewModel.VM.selectEar = 2;
                                                 CloseAction.Invoke();
+                                                return;
                                             }
                                             else if (MianViewModel.VM.Overall_Audiogram[1].ear == 0)
                                             {
@@ -667,6 +672,7 @@ namespace NorriRen.Desk.Core.ViewModels
                                                 MianViewModel.VM.overall_selectItemright = SelectHearaidMode_right;
                                                 HearingAidsViewModel.VM.selectEar = 2;
                                                 CloseAction.Invoke();
+                                                return;
                                             }
                                             else
                                             {
