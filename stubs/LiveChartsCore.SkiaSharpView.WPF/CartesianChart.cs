@@ -47,16 +47,19 @@ namespace LiveChartsCore.SkiaSharpView.WPF
         {
             if (e.NewValue is INotifyCollectionChanged c)
             {
-                c.CollectionChanged += (s, a) => { Watch(new DependencyPropertyChangedEventArgs(e.Property, null, a.NewItems)); InvalidateVisual(); };
+                c.CollectionChanged += (s, a) => { Watch(new DependencyPropertyChangedEventArgs(e.Property, null, a.NewItems)); Redraw(); };
             }
             foreach (var series in (e.NewValue as IEnumerable)?.OfType<ISeries>() ?? Enumerable.Empty<ISeries>())
             {
                 if (series.Values is INotifyCollectionChanged v)
                 {
-                    v.CollectionChanged += (s, a) => InvalidateVisual();
+                    v.CollectionChanged += (s, a) => Redraw();
                 }
             }
         }
+
+        // Data may change on any thread, as the real control allows; drawing happens on the control's own.
+        private void Redraw() => Dispatcher.BeginInvoke(new Action(InvalidateVisual));
 
         private List<List<Point>> Lines() =>
             (Series ?? Enumerable.Empty<ISeries>()).Where(s => s.IsVisible).Select(s => Points(s.Values).ToList()).ToList();

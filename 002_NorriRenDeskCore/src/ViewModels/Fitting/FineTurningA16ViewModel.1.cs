@@ -6,6 +6,7 @@
  * and the fitting assistant, and starts the timer that sends queued equalizer messages.
  */
 using CommunityToolkit.Mvvm.Input;
+using LiveChartsCore.SkiaSharpView;
 using log4net;
 using Microsoft.Extensions.DependencyInjection;
 using NorriRen.Net.Model.Data;
@@ -86,6 +87,7 @@ namespace NorriRen.Desk.Core.ViewModels.Fitting
             IPatientInfoServices = App.Current._host?.Services.GetService<IPatientInfoServices>()!;
             IAlgorithmServices = App.Current._host?.Services.GetService<IAlgorithmServices>()!;
             TreeNodeSelectedCommand = new RelayCommand<object>(SelectNode);
+            XAxes = new Axis[] { new Axis() };
             IsEnabledAll = true;
             // Home panel shown, the others hidden; the normal (not CR) view; the ear covers only
             // where an ear has no aid data (GetTargetCurve and GetEqByinitialize show them).
@@ -93,12 +95,15 @@ namespace NorriRen.Desk.Core.ViewModels.Fitting
             Norm_visibility = Visibility.Visible;
             Visibliltty_left = Visibility.Collapsed;
             Visibliltty_right = Visibility.Collapsed;
-            // Scene 0 (conversation) is the mode the aids are read and fitted in.
+            // Scene 0 (conversation) is the mode the aids are read and fitted in; the other labels black.
             Modelselect = "0x00";
             txtblckConversation_color = "red";
+            txtblckRestarurant_color = txtblckOutdoor_color = txtblckMusic_color = "black";
             LocationSource = new ObservableCollection<LocationRoad>();
             LocaCurvilinearModel();
             SelectLocation = LocationSource[0];
+            // GetCurveData draws the curves only; the MPO, CR and band cells come from GetCurveDataByEar.
+            GetCurveDataByEar(0, 1, 1);
             GetEqByinitialize(model);
             denoise_coeff_load();
             Getassistant();
@@ -192,7 +197,8 @@ namespace NorriRen.Desk.Core.ViewModels.Fitting
         {
             try
             {
-                GetCurveDataByEar(SelectLocation.ID == 1 ? 0 : 1, left, right);
+                // The scenes call this from a worker task: the charts' point collections change on the UI thread.
+                _dispatcher.Invoke(() => GetCurveDataByEar(SelectLocation.ID == 1 ? 0 : 1, left, right));
                 Assistant_FittingModelA16 model1 = new Assistant_FittingModelA16();
                 Assistant_FittingModelA16 model2 = new Assistant_FittingModelA16();
                 if (right == 1)

@@ -22,6 +22,7 @@ using Microsoft.Extensions.Hosting;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Linq;
 using System.Windows;
 using System.Windows.Documents;
 using Window = System.Windows.Window;
@@ -65,6 +66,9 @@ namespace NorriRen.Desk.Core.ViewModels.Tool
               {
                   SelectVaule = new LanguageInfo { Id = 1, Name = "English" };
               }
+              // The language list holds new instances: keep the one with this Id, so the view's
+              // selection finds it instead of writing null back.
+              _selectVaule = languageInfos.FirstOrDefault(x => x.Id == _selectVaule.Id) ?? _selectVaule;
 
               // Read after SelectLanguage has already run through the setter, so this is the
               // language now in force.
