@@ -100,6 +100,8 @@ namespace NorriRen.Tests
             Assert.True(s.InsertFitting(new SessionFittingInfoModel { infoId = p.infoId, sessionId = p.sessionId, ear = 0, dspData = new DSPinfoModel { programs = 1 } }));
             Assert.Single(s.GetFittingByear(p.infoId, p.sessionId, 0));
             Assert.Empty(s.GetFittingByear(p.infoId, p.sessionId, 1));
+            Assert.True(s.InsertFittingA16(new SessionFittingInfoModelA16 { infoId = p.infoId, sessionId = p.sessionId, ear = 1, dspData = new DSPA16InfoModel() }));
+            Assert.Single(s.GetFittingA16Byear(p.infoId, p.sessionId, 1));
             Assert.True(s.UpdateFitting(p.infoId, p.sessionId, 0, JsonConvert.SerializeObject(new DSPinfoModel { programs = 4 }), 2));
             RequestWheleMessage Is(string name, long value) => new RequestWheleMessage { name = name, value = value.ToString() };
             string reply = new PatientInfrastructure().InfoSelect(3, new RequesetSelectMessage { wheres = new[] { Is("sessionId", p.sessionId), Is("ear", 0) } });
