@@ -174,11 +174,11 @@ namespace NorriRenServer
 
         static JToken Find(string list, string mac) => Aids[list].FirstOrDefault(x => (string)x["mac"] == mac);
 
-        // channel 1 is the left aid (ear 1), any other channel the right one (ear 0).
         // The aid on an ear: the one connected over Bluetooth, else, when the type is wired, the
         // one on the wired programmer.
         static string Aid(int ear) => Mac(ear) ?? (open && connType == 0 ? (string)Wired(ear)?["mac"] : null);
 
+        // channel 1 is the left aid (ear 1), any other channel the right one (ear 0).
         static JToken Wired(int ear) => Aids["wired"].FirstOrDefault(x => ((int)x["channel"] == 1 ? 1 : 0) == ear);
 
         static JObject State(int ear) => new JObject { ["ear"] = ear, ["connected"] = Mac(ear) != null, ["mac"] = Mac(ear) };

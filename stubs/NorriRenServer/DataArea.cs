@@ -56,7 +56,7 @@ namespace NorriRenServer
                 lock (Gate)
                 {
                     List<JObject> table = Table(kind);
-                    int key = kind == 6 ? 3 : kind;
+                    int key = Store(kind);
                     long id = Next.TryGetValue(key, out long n) ? n : table.Select(x => (long?)x[field] ?? 0).DefaultIfEmpty().Max() + 1;
                     Next[key] = id + 1;
                     record[field] = id;
@@ -91,12 +91,14 @@ namespace NorriRenServer
             });
         }
 
-        static (string field, string reply) Id(int kind) => Ids.TryGetValue(kind == 6 ? 3 : kind, out var id) ? id : ("id", "id");
+        static (string field, string reply) Id(int kind) => Ids.TryGetValue(Store(kind), out var id) ? id : ("id", "id");
 
         // A16 fittings are saved as kind 6 but read and updated as kind 3: one table.
+        static int Store(int kind) => kind == 6 ? 3 : kind;
+
         static List<JObject> Table(int kind)
         {
-            kind = kind == 6 ? 3 : kind;
+            kind = Store(kind);
             if (!Rows.TryGetValue(kind, out List<JObject> table))
             {
                 Rows[kind] = table = new List<JObject>();

@@ -129,48 +129,19 @@ namespace NorriRen.Desk.Core.ViewModels.Fitting
         /// </summary>
         private bool wrdcIsRettangolare()
         {
-            Brush[] left = new Brush[]
+            Brush[,] left =
             {
-                WrdcBclkColor_big_left1, WrdcBclkColor_big_left2, WrdcBclkColor_big_left3, WrdcBclkColor_big_left4, WrdcBclkColor_big_left5, WrdcBclkColor_big_left6,
-                WrdcBclkColor_big_left7, WrdcBclkColor_big_left8, WrdcBclkColor_big_left9, WrdcBclkColor_big_left10, WrdcBclkColor_big_left11, WrdcBclkColor_big_left12,
-                WrdcBclkColor_big_left13, WrdcBclkColor_big_left14, WrdcBclkColor_big_left15, WrdcBclkColor_big_left16, WrdcBclkColor_big_left17,
-                WrdcBclkColor_center_left1, WrdcBclkColor_center_left2, WrdcBclkColor_center_left3, WrdcBclkColor_center_left4, WrdcBclkColor_center_left5, WrdcBclkColor_center_left6,
-                WrdcBclkColor_center_left7, WrdcBclkColor_center_left8, WrdcBclkColor_center_left9, WrdcBclkColor_center_left10, WrdcBclkColor_center_left11, WrdcBclkColor_center_left12,
-                WrdcBclkColor_center_left13, WrdcBclkColor_center_left14, WrdcBclkColor_center_left15, WrdcBclkColor_center_left16, WrdcBclkColor_center_left17,
-                WrdcBclkColor_small_left1, WrdcBclkColor_small_left2, WrdcBclkColor_small_left3, WrdcBclkColor_small_left4, WrdcBclkColor_small_left5, WrdcBclkColor_small_left6,
-                WrdcBclkColor_small_left7, WrdcBclkColor_small_left8, WrdcBclkColor_small_left9, WrdcBclkColor_small_left10, WrdcBclkColor_small_left11, WrdcBclkColor_small_left12,
-                WrdcBclkColor_small_left13, WrdcBclkColor_small_left14, WrdcBclkColor_small_left15, WrdcBclkColor_small_left16, WrdcBclkColor_small_left17
+                { WrdcBclkColor_big_left1, WrdcBclkColor_big_left2, WrdcBclkColor_big_left3, WrdcBclkColor_big_left4, WrdcBclkColor_big_left5, WrdcBclkColor_big_left6, WrdcBclkColor_big_left7, WrdcBclkColor_big_left8, WrdcBclkColor_big_left9, WrdcBclkColor_big_left10, WrdcBclkColor_big_left11, WrdcBclkColor_big_left12, WrdcBclkColor_big_left13, WrdcBclkColor_big_left14, WrdcBclkColor_big_left15, WrdcBclkColor_big_left16, WrdcBclkColor_big_left17 },
+                { WrdcBclkColor_center_left1, WrdcBclkColor_center_left2, WrdcBclkColor_center_left3, WrdcBclkColor_center_left4, WrdcBclkColor_center_left5, WrdcBclkColor_center_left6, WrdcBclkColor_center_left7, WrdcBclkColor_center_left8, WrdcBclkColor_center_left9, WrdcBclkColor_center_left10, WrdcBclkColor_center_left11, WrdcBclkColor_center_left12, WrdcBclkColor_center_left13, WrdcBclkColor_center_left14, WrdcBclkColor_center_left15, WrdcBclkColor_center_left16, WrdcBclkColor_center_left17 },
+                { WrdcBclkColor_small_left1, WrdcBclkColor_small_left2, WrdcBclkColor_small_left3, WrdcBclkColor_small_left4, WrdcBclkColor_small_left5, WrdcBclkColor_small_left6, WrdcBclkColor_small_left7, WrdcBclkColor_small_left8, WrdcBclkColor_small_left9, WrdcBclkColor_small_left10, WrdcBclkColor_small_left11, WrdcBclkColor_small_left12, WrdcBclkColor_small_left13, WrdcBclkColor_small_left14, WrdcBclkColor_small_left15, WrdcBclkColor_small_left16, WrdcBclkColor_small_left17 }
             };
-            Brush[] right = new Brush[]
+            Brush[,] right =
             {
-                WrdcBclkColor_big_right1, WrdcBclkColor_big_right2, WrdcBclkColor_big_right3, WrdcBclkColor_big_right4, WrdcBclkColor_big_right5, WrdcBclkColor_big_right6,
-                WrdcBclkColor_big_right7, WrdcBclkColor_big_right8, WrdcBclkColor_big_right9, WrdcBclkColor_big_right10, WrdcBclkColor_big_right11, WrdcBclkColor_big_right12,
-                WrdcBclkColor_big_right13, WrdcBclkColor_big_right14, WrdcBclkColor_big_right15, WrdcBclkColor_big_right16, WrdcBclkColor_big_right17,
-                WrdcBclkColor_center_right1, WrdcBclkColor_center_right2, WrdcBclkColor_center_right3, WrdcBclkColor_center_right4, WrdcBclkColor_center_right5, WrdcBclkColor_center_right6,
-                WrdcBclkColor_center_right7, WrdcBclkColor_center_right8, WrdcBclkColor_center_right9, WrdcBclkColor_center_right10, WrdcBclkColor_center_right11, WrdcBclkColor_center_right12,
-                WrdcBclkColor_center_right13, WrdcBclkColor_center_right14, WrdcBclkColor_center_right15, WrdcBclkColor_center_right16, WrdcBclkColor_center_right17,
-                WrdcBclkColor_small_right1, WrdcBclkColor_small_right2, WrdcBclkColor_small_right3, WrdcBclkColor_small_right4, WrdcBclkColor_small_right5, WrdcBclkColor_small_right6,
-                WrdcBclkColor_small_right7, WrdcBclkColor_small_right8, WrdcBclkColor_small_right9, WrdcBclkColor_small_right10, WrdcBclkColor_small_right11, WrdcBclkColor_small_right12,
-                WrdcBclkColor_small_right13, WrdcBclkColor_small_right14, WrdcBclkColor_small_right15, WrdcBclkColor_small_right16, WrdcBclkColor_small_right17
+                { WrdcBclkColor_big_right1, WrdcBclkColor_big_right2, WrdcBclkColor_big_right3, WrdcBclkColor_big_right4, WrdcBclkColor_big_right5, WrdcBclkColor_big_right6, WrdcBclkColor_big_right7, WrdcBclkColor_big_right8, WrdcBclkColor_big_right9, WrdcBclkColor_big_right10, WrdcBclkColor_big_right11, WrdcBclkColor_big_right12, WrdcBclkColor_big_right13, WrdcBclkColor_big_right14, WrdcBclkColor_big_right15, WrdcBclkColor_big_right16, WrdcBclkColor_big_right17 },
+                { WrdcBclkColor_center_right1, WrdcBclkColor_center_right2, WrdcBclkColor_center_right3, WrdcBclkColor_center_right4, WrdcBclkColor_center_right5, WrdcBclkColor_center_right6, WrdcBclkColor_center_right7, WrdcBclkColor_center_right8, WrdcBclkColor_center_right9, WrdcBclkColor_center_right10, WrdcBclkColor_center_right11, WrdcBclkColor_center_right12, WrdcBclkColor_center_right13, WrdcBclkColor_center_right14, WrdcBclkColor_center_right15, WrdcBclkColor_center_right16, WrdcBclkColor_center_right17 },
+                { WrdcBclkColor_small_right1, WrdcBclkColor_small_right2, WrdcBclkColor_small_right3, WrdcBclkColor_small_right4, WrdcBclkColor_small_right5, WrdcBclkColor_small_right6, WrdcBclkColor_small_right7, WrdcBclkColor_small_right8, WrdcBclkColor_small_right9, WrdcBclkColor_small_right10, WrdcBclkColor_small_right11, WrdcBclkColor_small_right12, WrdcBclkColor_small_right13, WrdcBclkColor_small_right14, WrdcBclkColor_small_right15, WrdcBclkColor_small_right16, WrdcBclkColor_small_right17 }
             };
-            return IsRettangolare(left, Blue.ToString()) && IsRettangolare(right, Red.ToString());
-        }
-
-        private static bool IsRettangolare(Brush[] cells, string selected)
-        {
-            int top = 3, bottom = -1, first = 17, last = -1, count = 0;
-            for (int k = 0; k < cells.Length; k++)
-            {
-                if (cells[k].ToString() == selected)
-                {
-                    top = Math.Min(top, k / 17);
-                    bottom = Math.Max(bottom, k / 17);
-                    first = Math.Min(first, k % 17);
-                    last = Math.Max(last, k % 17);
-                    count++;
-                }
-            }
-            return count == 0 || count == (bottom - top + 1) * (last - first + 1);
+            return FineTurningViewModel.IsRettangolare(left, Blue.ToString()) && FineTurningViewModel.IsRettangolare(right, Red.ToString());
         }
 
         /// <summary>

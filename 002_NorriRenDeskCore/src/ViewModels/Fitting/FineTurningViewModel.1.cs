@@ -420,12 +420,16 @@ namespace NorriRen.Desk.Core.ViewModels.Fitting
             return IsRettangolare(left, "#FF326CF3") && IsRettangolare(right, "#FFFF0000");
         }
 
-        private static bool IsRettangolare(Brush[,] cells, string on)
+        /// <summary>
+        /// True when the cells whose brush prints as on fill the rectangle that bounds them (rows by
+        /// bands), or none does. FineTurningA16ViewModel uses it too.
+        /// </summary>
+        internal static bool IsRettangolare(Brush[,] cells, string on)
         {
-            int count = 0, top = 3, bottom = -1, first = 16, last = -1;
-            for (int r = 0; r < 3; r++)
+            int count = 0, top = cells.GetLength(0), bottom = -1, first = cells.GetLength(1), last = -1;
+            for (int r = 0; r < cells.GetLength(0); r++)
             {
-                for (int c = 0; c < 16; c++)
+                for (int c = 0; c < cells.GetLength(1); c++)
                 {
                     if (cells[r, c]?.ToString() == on)
                     {
