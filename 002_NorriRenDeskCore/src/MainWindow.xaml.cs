@@ -5,6 +5,7 @@
  * processing.
  */
 using CommunityToolkit.Mvvm.Messaging;
+using HandyControl.Tools;
 using NorriRen.Desk.Core.ViewModels;
 using NorriRen.Net.Model;
 using Newtonsoft.Json.Linq;

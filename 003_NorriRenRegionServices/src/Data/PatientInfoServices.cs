@@ -10,6 +10,7 @@
  * list pulls sessions for each row, and UpdateHearAids deletes rows and then re-saves through
  * SaveHearAids and SaveHearAidsByPatient.
  */
+using NorriRen.Infrastructure;
 using NorriRen.Infrastructure.Data;
 using NorriRen.Net.Logs;
 using NorriRen.Net.Model;

@@ -9,6 +9,8 @@
  */
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
+using NorriRen.Net.Model;
+using System.Windows;
 
 namespace NorriRen.Desk.Core.ViewModels.Fitting
 {

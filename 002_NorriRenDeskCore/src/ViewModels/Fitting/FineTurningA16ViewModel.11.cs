@@ -8,8 +8,21 @@
  * column click can leave each other's groups mixed, and a click on a mixed group selects all of
  * it.
  */
+using Microsoft.Extensions.Hosting;
+using System.Windows.Controls;
+using System.Windows.Media;
 using CommunityToolkit.Mvvm.Input;
 using CommunityToolkit.Mvvm.ComponentModel;
+using NorriRen.Desk.Core.Views.Fitting;
+using HandyControl.Controls;
+using TabControl = System.Windows.Controls.TabControl;
+using TabItem = System.Windows.Controls.TabItem;
+using DataGrid = System.Windows.Controls.DataGrid;
+using Color = System.Windows.Media.Color;
+using System.Net.Sockets;
+using Path = System.Windows.Shapes.Path;
+using Button = System.Windows.Controls.Button;
+using LiveChartsCore.Geo;
 
 namespace NorriRen.Desk.Core.ViewModels.Fitting
 {

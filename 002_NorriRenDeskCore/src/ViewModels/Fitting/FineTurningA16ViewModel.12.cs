@@ -18,6 +18,7 @@ using System.Windows;
 using System.Windows.Input;
 using NorriRen.Net.Model.ViewModels.DTO;
 using NorriRen.Net.Model.Data;
+using NorriRen.Region.IServices;
 
 namespace NorriRen.Desk.Core.ViewModels.Fitting
 {

@@ -9,12 +9,18 @@
  * InsertDspFitting saves a DSPA16InfoModel as the fitting record for the current session and ear.
  */
 using CommunityToolkit.Mvvm.ComponentModel;
+using NorriRen.Desk.Core.Common;
+using HandyControl.Controls;
+using NorriRen.Desk.Core.ViewModels;
 using NorriRen.Net.Model.Data;
 using NorriRen.Region.IServices.Ble;
+using NorriRen.Region.IServices.Data;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
+using System.Windows.Controls;
+using System.Windows.Threading;
 namespace NorriRen.Desk.Core.ViewModels.Fitting
 {
     public partial class FineTurningA16ViewModel: ObservableObject

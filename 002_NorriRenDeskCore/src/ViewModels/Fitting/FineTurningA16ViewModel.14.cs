@@ -9,10 +9,26 @@
  * touched in this call.
  */
 using CommunityToolkit.Mvvm.ComponentModel;
+using HandyControl.Controls;
+using NorriRen.Desk.Core.ViewModels.Fitting;
+using NorriRen.Desk.Core.Views;
+using NorriRen.Desk.Core.Views.Fitting;
+using LiveChartsCore.SkiaSharpView;
+using LiveChartsCore.SkiaSharpView.Drawing;
+using LiveChartsCore.SkiaSharpView.Painting;
+using log4net;
 using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using SkiaSharp;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Documents;
+using System.Windows.Input.StylusPlugIns;
+using System.Windows.Media;
+using System.Windows.Media.Media3D;
+using Color = SkiaSharp.SKColor;
 namespace NorriRen.Desk.Core.ViewModels.Fitting;
 public partial class FineTurningA16ViewModel : ObservableObject
 {

@@ -5,7 +5,10 @@
  * "0" or "1" to GetTargetCurve, together with the left and right language states from
  * MianViewModel.VM.
  */
+using GalaSoft.MvvmLight;
+using HandyControl.Controls;
 using NorriRen.Desk.Core.Resources;
+using LiveChartsCore.Defaults;
 using System;
 using System.Windows;
 

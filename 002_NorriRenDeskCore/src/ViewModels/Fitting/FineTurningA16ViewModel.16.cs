@@ -10,6 +10,8 @@
  */
 
 using CommunityToolkit.Mvvm.ComponentModel;
+using GalaSoft.MvvmLight.Messaging;
+using HandyControl.Controls;
 
 
 using NorriRen.Desk.Core.Common;
@@ -17,9 +19,17 @@ using NorriRen.Net.Model.ViewModels.DTO;
 
 using LiveChartsCore;
 using LiveChartsCore.Defaults;
+using LiveChartsCore.Drawing;
+using LiveChartsCore.Kernel;
+using LiveChartsCore.Kernel.Events;
+using LiveChartsCore.Measure;
 using LiveChartsCore.SkiaSharpView;
+using LiveChartsCore.SkiaSharpView.Drawing;
+using LiveChartsCore.SkiaSharpView.Drawing.Geometries;
 using LiveChartsCore.SkiaSharpView.Painting;
 using LiveChartsCore.SkiaSharpView.Painting.Effects;
+using LiveChartsCore.SkiaSharpView.VisualElements;
+using LiveChartsCore.SkiaSharpView.WPF;
 
 using SkiaSharp;
 
@@ -27,6 +37,7 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Windows;
+using System.Windows.Controls;
 
 namespace NorriRen.Desk.Core.ViewModels.Fitting
 {

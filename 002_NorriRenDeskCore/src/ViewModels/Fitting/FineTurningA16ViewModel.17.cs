@@ -10,6 +10,8 @@
 using System;
 using System.Collections.Generic;
 using CommunityToolkit.Mvvm.ComponentModel;
+using NorriRen.Net.Model.ViewModels.DTO;
+using LiveChartsCore;
 using LiveChartsCore.Defaults;
 
 namespace NorriRen.Desk.Core.ViewModels.Fitting

@@ -11,6 +11,7 @@
 using System;
 using System.Collections.Generic;
 using CommunityToolkit.Mvvm.ComponentModel;
+using CommunityToolkit.Mvvm.Input;
 using NorriRen.Net.Model.Data;
 using NorriRen.Net.Model.ViewModels.DTO;
 using LiveChartsCore.Defaults;

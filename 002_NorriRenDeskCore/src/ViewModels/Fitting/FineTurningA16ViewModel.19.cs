@@ -10,13 +10,21 @@
  */
 using CommunityToolkit.Mvvm.ComponentModel;
 using NorriRen.Desk.Core.Common;
+using NorriRen.Infrastructure;
+using NorriRen.Net.Model;
 using NorriRen.Net.Model.Data;
 using NorriRen.Region.IServices.Ble;
+using LiveChartsCore;
 using LiveChartsCore.Defaults;
 using LiveChartsCore.SkiaSharpView;
+using LiveChartsCore.SkiaSharpView.Extensions;
+using LiveChartsCore.SkiaSharpView.Painting;
+using SkiaSharp;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows;
+using System.Windows.Threading;
 
 namespace NorriRen.Desk.Core.ViewModels.Fitting
 {

@@ -8,6 +8,10 @@
  * notification.
  */
 using CommunityToolkit.Mvvm.ComponentModel;
+using CommunityToolkit.Mvvm.Input;
+using HandyControl.Controls;
+using NorriRen.Infrastructure;
+using System.Windows;
 using System.Windows.Media;
 
 namespace NorriRen.Desk.Core.ViewModels.Fitting

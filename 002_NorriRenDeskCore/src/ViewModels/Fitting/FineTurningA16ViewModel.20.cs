@@ -10,9 +10,12 @@
 using CommunityToolkit.Mvvm.ComponentModel;
 using NorriRen.Net.Model.Data;
 using NorriRen.Net.Model.ViewModels.DTO;
+using NorriRen.Region.IServices;
+using Microsoft.Win32;
 using System;
 using System.Collections.Generic;
 using System.Windows;
+using System.Windows.Media.TextFormatting;
 
 namespace NorriRen.Desk.Core.ViewModels.Fitting
 {

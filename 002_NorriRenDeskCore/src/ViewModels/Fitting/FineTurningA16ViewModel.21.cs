@@ -13,11 +13,20 @@ using HandyControl.Controls;
 using NorriRen.Net.Model.Data;
 using NorriRen.Region.IServices.Algorithm;
 using NorriRen.Region.IServices.Ble;
+using NorriRen.Region.IServices.Data;
+using NorriRen.Region.Services.Algorithm;
+using LiveChartsCore;
+using LiveChartsCore.Kernel.Sketches;
+using LiveChartsCore.SkiaSharpView;
+using LiveChartsCore.SkiaSharpView.Painting;
+using Newtonsoft.Json;
+using SkiaSharp;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows;
+using System.Windows.Threading;
 
 namespace NorriRen.Desk.Core.ViewModels.Fitting
 {

@@ -11,6 +11,7 @@ using CommunityToolkit.Mvvm.ComponentModel;
 using NorriRen.Desk.Core.Common;
 using NorriRen.Net.Model.Data;
 using System.Collections.Generic;
+using System.Windows;
 using System.Windows.Media;
 using Brushes = System.Windows.Media.Brushes;
 

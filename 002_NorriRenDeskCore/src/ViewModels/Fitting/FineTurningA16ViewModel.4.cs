@@ -12,8 +12,12 @@
  */
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
+using GalaSoft.MvvmLight.Messaging;
+using HandyControl.Controls;
+using NorriRen.Desk.Core.Views.Program;
 using LiveChartsCore;
 using LiveChartsCore.SkiaSharpView;
+using System;
 using System.Collections.ObjectModel;
 using System.Windows;
 

@@ -9,6 +9,7 @@
  */
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
+using System.Windows;
 using System.Windows.Media;
 namespace NorriRen.Desk.Core.ViewModels.Fitting
 {

@@ -8,6 +8,18 @@
  */
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
+using NorriRen.Desk.Core.ViewModels.Fitting;
+using NorriRen.Infrastructure;
+using NorriRen.Region.IServices;
+using NorriRen.Region.Services;
+using LiveChartsCore.Defaults;
+using LiveChartsCore.Geo;
+using LiveChartsCore.SkiaSharpView;
+using LiveChartsCore.SkiaSharpView.SKCharts;
+using LiveChartsCore;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Threading;
 
 namespace NorriRen.Desk.Core.ViewModels.Fitting
 {

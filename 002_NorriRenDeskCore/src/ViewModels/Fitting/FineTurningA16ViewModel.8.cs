@@ -9,6 +9,33 @@
  */
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
+using NorriRen.Infrastructure;
+using NorriRen.Net.Model;
+using NorriRen.Region.IServices;
+using System.Collections.Concurrent;
+using System.Windows.Media;
+using HandyControl.Controls;
+using LiveChartsCore.Drawing;
+using LiveChartsCore.Kernel;
+using LiveChartsCore.Measure;
+using LiveChartsCore.Drawing.Segments;
+using LiveChartsCore.SkiaSharpView;
+using System.Windows.Threading;
+using LiveChartsCore.SkiaSharpView.Painting;
+using SkiaSharp;
+using Newtonsoft.Json;
+using System.Windows;
+using LiveChartsCore;
+using LiveChartsCore.Kernel.Events;
+using System.Net.NetworkInformation;
+using System.Net.Sockets;
+using System.Windows.Automation;
+using System.Windows.Controls;
+using NorriRen.Desk.Core.Views.Fitting;
+using HandyControl.Tools;
+using System.Windows.Controls.Primitives;
+using LiveChartsCore.SkiaSharpView.Painting.Effects;
+using System.Security.Policy;
 
 namespace NorriRen.Desk.Core.ViewModels.Fitting;
 

@@ -19,6 +19,7 @@ using LiveChartsCore.SkiaSharpView;
 using LiveChartsCore.SkiaSharpView.Drawing.Geometries;
 using LiveChartsCore.SkiaSharpView.Painting;
 using LiveChartsCore.SkiaSharpView.Painting.Effects;
+using NorriRen.Net.Model.ViewModels.OVERALL;
 using Newtonsoft.Json;
 using Microsoft.Extensions.DependencyInjection;
 using SkiaSharp;

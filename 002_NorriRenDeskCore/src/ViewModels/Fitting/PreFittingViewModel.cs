@@ -20,6 +20,7 @@ using LiveChartsCore;
 using SkiaSharp;
 using LiveChartsCore.SkiaSharpView.Painting.Effects;
 using LiveChartsCore.SkiaSharpView.Painting;
+using NorriRen.Region.IServices;
 using NorriRen.Region.IServices.Algorithm;
 using NorriRen.Region.IServices.Data;
 using NorriRen.Net.Model.Data;
@@ -27,9 +28,11 @@ using NorriRen.Net.Model.ViewModels.DTO;
 using Newtonsoft.Json;
 using Microsoft.Extensions.DependencyInjection;
 using NorriRen.Desk.Core.Common;
+using NorriRen.Net.Model.ViewModels;
 using NorriRen.Desk.Core.Resources;
 using LiveChartsCore.SkiaSharpView.Drawing.Geometries;
 using NorriRen.Desk.Core.Views.Fitting;
+using System.Windows.Controls;
 
 namespace NorriRen.Desk.Core.ViewModels.Fitting
 {

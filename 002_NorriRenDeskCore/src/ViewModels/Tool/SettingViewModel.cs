@@ -9,7 +9,9 @@
  */
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
+using HandyControl.Controls;
 using HandyControl.Tools;
+using HandyControl.Tools.Extension;
 using NorriRen.Desk.Core.Resources;
 using NorriRen.Desk.Core.ViewModels.Fitting;
 using NorriRen.Desk.Core.Views.Tool;

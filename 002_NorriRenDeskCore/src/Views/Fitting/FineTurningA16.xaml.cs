@@ -6,6 +6,7 @@
  * the scroll viewer as plain MouseWheel events.
  */
 using NorriRen.Desk.Core.ViewModels.Fitting;
+using HandyControl.Controls;
 using System;
 using System.Text.RegularExpressions;
 using System.Windows.Controls;
