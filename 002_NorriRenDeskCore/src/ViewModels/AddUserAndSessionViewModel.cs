@@ -390,9 +390,6 @@ namespace NorriRen.Desk.Core.ViewModels
             Patient.homeTelephone = homeTelephone;
             Patient.workTelephone = workTelephone;
             Patient.email = email;
-            Patient.country = country;
-            Patient.mobileTelePhone = mobileTelePhone;
-            Patient.postalCode = postalCode;
             Patient.province = province;
             Patient.city = city;
             Patient.address1 = address1;
@@ -480,9 +477,6 @@ namespace NorriRen.Desk.Core.ViewModels
                 Patient.homeTelephone = homeTelephone;
                 Patient.workTelephone = workTelephone;
                 Patient.email = email;
-                Patient.country = country;
-                Patient.mobileTelePhone = mobileTelePhone;
-                Patient.postalCode = postalCode;
                 Patient.province = province;
                 Patient.city = city;
                 Patient.address1 = address1;
@@ -586,9 +580,6 @@ namespace NorriRen.Desk.Core.ViewModels
                     homeTelephone = PatientInfo.homeTelephone;
                     workTelephone = PatientInfo.workTelephone;
                     email = PatientInfo.email;
-                    country = PatientInfo.country;
-                    mobileTelePhone = PatientInfo.mobileTelePhone;
-                    postalCode = PatientInfo.postalCode;
                     province = PatientInfo.province;
                     city = PatientInfo.city;
                     address1 = PatientInfo.address1;

@@ -1043,8 +1043,9 @@ public partial class AudiogramViewModel : ObservableObject
 
     /// <summary>
     /// Inserts new records: for each ear where any of the four series has a non-null slot, it
-    /// builds a record, saves it through the service and appends an in-memory copy to the main view
-    /// model. An ear with no data is skipped. Returns the result of the last save call made.
+    /// builds a record, saves it through the service and adds an in-memory copy to the main view
+    /// model, whose list this save rebuilds. An ear with no data is skipped. Returns the result of
+    /// the last save call made.
     /// </summary>
     public bool Save()
     {

@@ -206,7 +206,7 @@ namespace NorriRen.Desk.Core.ViewModels
         [RelayCommand]
         public void removeHearingAid_Right(LiveChartsCore.Kernel.Events.PointerCommandArgs args)
         {
-            removeHearingAid_Right();
+
         }
         /// <summary>
         /// 助听器remove_L
@@ -214,7 +214,7 @@ namespace NorriRen.Desk.Core.ViewModels
         [RelayCommand]
         public void removeHearingAid_Left(LiveChartsCore.Kernel.Events.PointerCommandArgs args)
         {
-            removeHearingAid_Lef();
+
         }
         /// <summary>
         /// 跳转下一下

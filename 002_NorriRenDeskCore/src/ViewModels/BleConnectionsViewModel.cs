@@ -167,7 +167,6 @@ namespace NorriRen.Desk.Core.ViewModels
         [RelayCommand]
         public void removeHearingAid_Right(PointerCommandArgs args)
         {
-            removeHearingAid_Right();
         }
 
         /// <summary>
@@ -177,7 +176,7 @@ namespace NorriRen.Desk.Core.ViewModels
         [RelayCommand]
         public void removeHearingAid_Left(PointerCommandArgs args)
         {
-            removeHearingAid_Lef();
+
         }
 
         /// <summary>

@@ -255,7 +255,7 @@ namespace NorriRen.Desk.Core.ViewModels
         [RelayCommand]
         public void removeHearingAid_Right(PointerCommandArgs args)
         {
-            removeHearingAid_Right();
+
         }
         /// <summary>
         /// 单击命令
@@ -263,7 +263,6 @@ namespace NorriRen.Desk.Core.ViewModels
         [RelayCommand]
         public void removeHearingAid_Left(PointerCommandArgs args)
         {
-            removeHearingAid_Lef();
         }
 
         /// <summary>
@@ -790,8 +789,8 @@ namespace NorriRen.Desk.Core.ViewModels
             }
         }
         /// <summary>
-        /// Disconnects the left side; on success the panel swap, the empty selection and the cleared
-        /// shared state are queued on the dispatcher from a long-running task. The busy-state and Next
+        /// Clears the left side. The panel swap, the new empty selection and the cleared shared
+        /// state are queued on the dispatcher from a long-running task. The busy-state and Next
         /// assignments after BeginInvoke do not wait for that queued block, so they can take effect
         /// before it.
         /// </summary>
@@ -804,7 +803,6 @@ namespace NorriRen.Desk.Core.ViewModels
 
                 Task task = Task.Factory.StartNew(() =>
                 {
-                    if (IBleOperationServices.Disc(SelectHearingAid_left.channel, true))
                     _dispatcher.BeginInvoke(new Action(() =>
                     {
                         SelectHearingAid_Vis_left_none = System.Windows.Visibility.Visible;
@@ -836,7 +834,6 @@ namespace NorriRen.Desk.Core.ViewModels
                 LoadLine_vis = System.Windows.Visibility.Visible;
                 Task task = Task.Factory.StartNew(() =>
                 {
-                    if (IBleOperationServices.Disc(SelectHearingAid_right.channel, true))
                     _dispatcher.BeginInvoke(new Action(() =>
                     {
                         SelectHearingAid_Vis_rightt_none = System.Windows.Visibility.Visible;

@@ -254,8 +254,9 @@ namespace NorriRen.Desk.Core.ViewModels
         {
             if (MianViewModel.VM.Overall_BleConn_Isleft == true || MianViewModel.VM.Overall_BleConn_Isright == true)
             {
-                // On a first save SaveOrUpdate sets Index to 3, which loads the pre-fitting view;
-                // the assignment below then puts Index back to 1 and loads the audiogram view.
+                // On a first save SaveOrUpdate sets Index to 3 and switches
+                // MianViewModel.VM.Source to the pre-fitting view; the assignment below then puts
+                // Index back to 1, which loads the audiogram view again.
                 SaveOrUpdate(false);
                 IPatientInfoServices.UpdateSessionState(MianViewModel.VM.Overall_Session.sessionId, 2);
                 NavigationBarViewModel.VM.Index = 1;
@@ -365,7 +366,7 @@ namespace NorriRen.Desk.Core.ViewModels
                 }
 
                 // When no devices are stored for the session yet, the first save also jumps to
-                // navigation index 3, which loads the pre-fitting view of the aid's chip.
+                // navigation index 3 and loads the pre-fitting view.
                 if (MianViewModel.VM.Overall_Hearing_Aids.Count>0)
                 {
                     //修改
@@ -375,6 +376,7 @@ namespace NorriRen.Desk.Core.ViewModels
                 {
                     bool  IsOK =IPatientInfoServices.UpdateHearAids(_listed);
                     NavigationBarViewModel.VM.Index = 3;
+                    MianViewModel.VM.Source = NorriRen.Desk.Core.Views.Fitting.PreFitting.ViewPath;
                 }
             }
             catch (Exception ex)

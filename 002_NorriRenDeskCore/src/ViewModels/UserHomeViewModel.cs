@@ -125,7 +125,7 @@ namespace NorriRen.Desk.Core.ViewModels
         }
         /// <summary>
         /// Visibility of the left audiogram area. It starts collapsed, and the loaders in this
-        /// class make it visible after filling a left-ear snapshot.
+        /// class only ever set it to Collapsed again after filling a left-ear snapshot.
         /// </summary>
         private Visibility _left_audiogram = Visibility.Collapsed;
         public Visibility LeftAudiogram
@@ -138,8 +138,8 @@ namespace NorriRen.Desk.Core.ViewModels
             }
         }
         /// <summary>
-        /// Right counterpart of LeftAudiogram. It also starts collapsed, and the right-ear loaders
-        /// make it visible after each right snapshot.
+        /// Right counterpart of LeftAudiogram. It also starts collapsed, and the ear 0 loaders set
+        /// it to Collapsed after each right snapshot.
         /// </summary>
         private Visibility _rigth_audiogram = Visibility.Collapsed;
         public Visibility RigthAudiogram
@@ -182,7 +182,8 @@ namespace NorriRen.Desk.Core.ViewModels
         }
 
         /// <summary>
-        /// GetAudiogramInfo shows this panel once a patient is selected.
+        /// GetAudiogramInfo collapses this panel on every patient selection, and no code in this
+        /// class sets it to Visible.
         /// </summary>
         private Visibility _uservisibilty = Visibility.Collapsed;
         public Visibility Uservisibilty
@@ -379,14 +380,15 @@ namespace NorriRen.Desk.Core.ViewModels
             });
         }
         /// <summary>
-        /// Opens the entry view for the selected patient through UpdateUserAndSessionClick, which
-        /// keeps the patient's ids and names.
+        /// Calls the same AddUserAndSessionClick handler, so it also starts from empty shared
+        /// patient and session objects. UpdateUserAndSessionClick, which keeps the patient's ids
+        /// and names, is a separate public method and is not reached through this command.
         /// </summary>
         public ICommand UpdateUserAndSessionCommand
         {
             get => new DelegateCommand(obj =>
             {
-                UpdateUserAndSessionClick(DataSelect);
+                AddUserAndSessionClick();
             });
         }
         /// <summary>
@@ -756,7 +758,7 @@ namespace NorriRen.Desk.Core.ViewModels
                     // including 0, the Gel text.
                     DataSelect.ganderStr = DataSelect.gender == 1 ? Man : DataSelect.gender == 2 ? girl : gel;
 
-                    Uservisibilty = Visibility.Visible;
+                    Uservisibilty = Visibility.Collapsed;
                     // Clearing all 88 slots first keeps an earlier patient's values out of any ear
                     // or frequency this patient's records leave out. Each cleared slot raises its
                     // own Replace notification on its collection.
@@ -1518,7 +1520,7 @@ namespace NorriRen.Desk.Core.ViewModels
                                     // which other screens read for the current session's
                                     // audiogram.
                                     MianViewModel.VM.Overall_Audiogram.Add(overall_Audiogram);
-                                    LeftAudiogram = Visibility.Visible;
+                                    LeftAudiogram = Visibility.Collapsed;
                                 }
                                 // This is a separate if, not else if. An ear 1 record cannot also
                                 // match it, and any ear value other than 0 or 1 matches neither
@@ -2130,7 +2132,7 @@ namespace NorriRen.Desk.Core.ViewModels
                                     overall_Audiogram.mcl = _observableValuesMclright.ToList<ObservableValue>();
                                     overall_Audiogram.ucl = _observableValuesUclright.ToList<ObservableValue>();
                                     MianViewModel.VM.Overall_Audiogram.Add(overall_Audiogram);
-                                    RigthAudiogram = Visibility.Visible;
+                                    RigthAudiogram = Visibility.Collapsed;
                                 }
                             }
 
@@ -2903,9 +2905,9 @@ namespace NorriRen.Desk.Core.ViewModels
                         overall_Audiogram.mcl = _observableValuesMclleft.ToList<ObservableValue>();
                         overall_Audiogram.ucl = _observableValuesUclleft.ToList<ObservableValue>();
                         MianViewModel.VM.Overall_Audiogram.Add(overall_Audiogram);
-                        // Left area is made visible after each left snapshot, as in
+                        // Left area visibility is set to Collapsed after each left snapshot, as in
                         // GetAudiogramInfo.
-                        LeftAudiogram = Visibility.Visible;
+                        LeftAudiogram = Visibility.Collapsed;
                     }
                     // Only ear value 0 reaches the right buffers; an ear 1 record was already
                     // handled above.
@@ -3513,7 +3515,7 @@ namespace NorriRen.Desk.Core.ViewModels
                         overall_Audiogram.mcl = _observableValuesMclright.ToList<ObservableValue>();
                         overall_Audiogram.ucl = _observableValuesUclright.ToList<ObservableValue>();
                         MianViewModel.VM.Overall_Audiogram.Add(overall_Audiogram);
-                        RigthAudiogram = Visibility.Visible;
+                        RigthAudiogram = Visibility.Collapsed;
                     }
                 }
             }

@@ -157,8 +157,8 @@ namespace NorriRen.Desk.Core.ViewModels.Fitting
                         // this ear is disconnected.
                         MianViewModel.VM.ASPinfoModel_left_A16.cfg.cfg.eq = eq_repalce.ToArray();
                     }
-                    // SengDspMsg puts no band values on the message it builds, so the array just
-                    // stored in the shared model is where this method leaves the new bands.
+                    // SengDspMsg puts this ear's cfg, which now holds the array just stored, on the
+                    // message it builds, so the new bands go to the aid.
                     SengDspMsg((int)model, channel, ear);
                 }
 

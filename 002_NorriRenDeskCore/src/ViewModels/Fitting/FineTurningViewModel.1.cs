@@ -381,7 +381,7 @@ namespace NorriRen.Desk.Core.ViewModels.Fitting
             IBleOperationServices = App.Current._host?.Services.GetService<IBleOperationServices>();
             TreeNodeSelectedCommand = new RelayCommand<object>(SelectNode);
             XAxes = new Axis[] { new Axis() };
-            // The MPO cells start uncoloured (null); the cell clicks and the gain step read their text.
+            // The MPO cells start white; the cell clicks and the gain step read their text.
             WrdcBclkColor_mpo_left1 = WrdcBclkColor_mpo_left2 = WrdcBclkColor_mpo_left3 = WrdcBclkColor_mpo_left4 = WrdcBclkColor_mpo_left5 = WrdcBclkColor_mpo_left6 =
                 WrdcBclkColor_mpo_left7 = WrdcBclkColor_mpo_left8 = WrdcBclkColor_mpo_left9 = WrdcBclkColor_mpo_left10 = WrdcBclkColor_mpo_left11 = WrdcBclkColor_mpo_left12 =
                 WrdcBclkColor_mpo_left13 = WrdcBclkColor_mpo_left14 = WrdcBclkColor_mpo_left15 = WrdcBclkColor_mpo_left16 = WrdcBclkColor_mpo_left17 = Brushes.White;
