@@ -1,3 +1,8 @@
+/*
+ * The two audiogram shapes PublicHelper converts between: JsonAudiogramModel, the four stored
+ * series (ac, bc, mcl, ucl) of one ear, and AudiogramListModel, the eleven chart slots of each
+ * series for both ears.
+ */
 using LiveChartsCore.Defaults;
 using NorriRen.Net.Model.Data;
 

@@ -1,3 +1,7 @@
+/*
+ * DelegateCommand: the command the view models hand to buttons; it always can execute and runs
+ * the action it was built with.
+ */
 using System;
 using System.Windows.Input;
 

@@ -1,3 +1,7 @@
+/*
+ * The enums the view models share: the formula tone, the fitting kind, the stored gender and the
+ * noise-reduction levels of the H01 and A16 aids.
+ */
 namespace NorriRen.Desk.Core.Common
 {
     /// <summary>

@@ -1,3 +1,6 @@
+/*
+ * StepStatus: the status a StepBarItem shows.
+ */
 namespace NorriRen.Desk.Core
 {
     public enum StepStatus

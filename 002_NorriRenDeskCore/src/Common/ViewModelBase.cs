@@ -1,3 +1,6 @@
+/*
+ * ViewModelBase: the base of the view models that raise PropertyChanged by name.
+ */
 using System.ComponentModel;
 
 namespace NorriRen.Desk.Core.Common

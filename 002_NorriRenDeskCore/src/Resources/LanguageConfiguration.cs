@@ -1,3 +1,7 @@
+/*
+ * The program's languages: Languagea points at a language's resource dictionary, and
+ * LanguageConfiguration holds the language in force and swaps its dictionary in.
+ */
 using System;
 using System.Collections.Generic;
 using System.Windows;
@@ -8,11 +12,8 @@ namespace NorriRen.Desk.Core.Resources
     {
         public Languagea(string code)
         {
-            Code = code;
             Source = new Uri($"/NorriRen.Desk.Core;component/Resources/Language.{code}.xaml", UriKind.Relative);
         }
-
-        public string Code { get; }
 
         public Uri Source { get; }
     }

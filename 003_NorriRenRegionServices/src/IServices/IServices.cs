@@ -1,6 +1,6 @@
 /*
- * The service interfaces the program binds to: each lists exactly the public methods of its
- * service class.
+ * The service interfaces the program binds to: each lists the methods of its service class that
+ * the program calls through it.
  */
 using System.Collections.Generic;
 using NorriRen.Net.Model.Data;
@@ -12,7 +12,6 @@ namespace NorriRen.Region.IServices.Data
     {
         List<UserInfoResult> GetUserPoint(int pageNumber, int pageSize, string keyword);
         PatientInfoModel GetUserPointByinfoid(long infoid);
-        List<PatientSessionResultDto> getPatientsessionInfo(long infoId);
         GetPatientInfo SavePatientInfo(GetPatientInfoResuult patientInfoResuult);
         GetPatientInfo AddSessionInfo(long infoid);
         bool UpdatePatientInfo(GetPatientInfoResuult patientInfoResuult);
@@ -22,21 +21,13 @@ namespace NorriRen.Region.IServices.Data
         bool UpdateAudiogramInfoResults(SessionAudiogramInfoModel sessionAudiogramInfoModel);
         bool UpdateSessionState(long sessionid, int step);
         List<conf_modelInfoDto> GetconfModelInfo(int languageid);
-        ReturnModel SaveHearAids(conf_modelInfoDto item);
-        bool SaveHearAidsByPatient(List<conf_modelInfoDto> conf);
         bool UpdateHearAids(List<conf_modelInfoDto> conf);
         List<conf_modelInfoDto> GetHearingAid(long infoId, long sessionId, int languageId);
-        List<PatientHearingAidsInfoModel> GetPatientAudiogramInfoModel(long? infoId, long? sessionId, string aid = "");
-        List<SessionHearingAidsModel> GetSessionHearingAidInfoModel(long? infoId, long? sessionId, string aid = "");
-        conf_modelInfoDto GetconfModelInfoByModeId(long? modelId, int languageId);
         bool InsertFitting(SessionFittingInfoModel session_Fitting);
         bool InsertFittingA16(SessionFittingInfoModelA16 session_Fitting);
-        List<Session_Fitting> GetFitting(long infoId, long sessionId);
-        List<Session_FittingA16> GetFittingA16(long infoId, long sessionId);
         List<Session_Fitting> GetFittingByear(long infoId, long sessionId, int ear);
         List<Session_FittingA16> GetFittingA16Byear(long infoId, long sessionId, int ear);
         bool UpdateFitting(long infoId, long sessionId, int ear, string dspdate, int formulaType);
-        bool UpdateFittingA16(long infoId, long sessionId, int ear, string dspdate, int formulaType);
         bool DelectSession(long sessionId);
         bool DelectUser(long infoId);
         Versions GetVersionByApp();
@@ -53,16 +44,11 @@ namespace NorriRen.Region.IServices.Ble
         List<ScanBleModelDto> Scan(int languageId);
         List<ScanBleModelDto> ScanA16(int languageId);
         bool Conn(int ear, string mac);
-        string ConnStat(int ear);
         bool Disc(int ear, bool qryConnStat);
-        string Setting(int type, string data);
         DSPinfoModel Data(conf_dspModel cm, int ear);
         string DataA16(conf_dspModelA16 cm, int ear);
-        string DataWriteA16(conf_dspModelA16 cm, int ear);
         string DataLock(conf_dspModel cm, int ear);
         string DataD18(conf_dspModel cm);
-        string Values(string name);
-        string Receive();
         string ConnType(int type);
     }
 }
@@ -73,7 +59,6 @@ namespace NorriRen.Region.IServices.register
     {
         string GetmachineCode();
         bool Registered(string machineCode, string regCode);
-        string regcode(string machineCode);
         bool IsRegister();
     }
 }

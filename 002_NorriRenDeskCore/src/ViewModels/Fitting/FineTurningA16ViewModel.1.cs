@@ -1,9 +1,8 @@
 /*
- * The piece that holds the fine-tuning screen's remaining fields, its services and its
- * constructor. The constructor publishes the view model through VM, takes the services from the
- * application host, sets the screen to its home panel, loads the curve choices and the first one
- * (target and device curves), the equalizer, noise reduction and feedback of the connected aids
- * and the fitting assistant, and starts the timer that sends queued equalizer messages.
+ * Fields and constructor of the A16 fine-tuning view model: the backing fields the other pieces'
+ * properties read, the services, the command fields, the selection brushes, the constructor,
+ * wrdcIsRettangolare (the rectangle check of the selected cells), EqQueueSent (the end of the busy
+ * state once the equalizer queues are sent) and GetYMaxVaule (the scenes' redraw and write).
  */
 using CommunityToolkit.Mvvm.Input;
 using LiveChartsCore.SkiaSharpView;
@@ -28,64 +27,173 @@ namespace NorriRen.Desk.Core.ViewModels.Fitting
         /// Cell colours: Red marks a selected right-ear cell, Blue (text "#FF326CF3") a selected
         /// left-ear cell and DarkGray an unselected one.
         /// </summary>
-        static readonly Brush Blue = new SolidColorBrush(Color.FromRgb(0x32, 0x6C, 0xF3)).GetAsFrozen() as Brush;
-        static readonly Brush Red = Brushes.Red;
-        static readonly Brush DarkGray = Brushes.DarkGray;
+        private static readonly Brush Blue = new SolidColorBrush(Color.FromRgb(0x32, 0x6C, 0xF3)).GetAsFrozen() as Brush;
+        private static readonly Brush Red = Brushes.Red;
+        private static readonly Brush DarkGray = Brushes.DarkGray;
 
         Dispatcher _dispatcher;
+
         /// <summary>
-        /// Log4Net 错误日志文件
+        /// The Log4Net error log.
         /// </summary>
         private static readonly ILog _log = LogManager.GetLogger(typeof(App));
+
         protected readonly IBleOperationServices IBleOperationServices;
+
         protected readonly IPatientInfoServices IPatientInfoServices;
+
         protected readonly IAlgorithmServices IAlgorithmServices;
 
-        private ICommand conversationDoubleClickItemCommand, restarurantDoubleClickItemCommand, musicDoubleClickItemCommand, outdoorDoubleClickItemCommand;
-        private ICommand sliderleft1Command, sliderright1Command;
+        private ICommand conversationDoubleClickItemCommand;
+        private ICommand restarurantDoubleClickItemCommand;
+        private ICommand musicDoubleClickItemCommand;
+        private ICommand outdoorDoubleClickItemCommand;
+        private ICommand sliderleft1Command;
+        private ICommand sliderright1Command;
 
-        private int _wrdc_big_left1, _wrdc_big_left2, _wrdc_big_left3, _wrdc_big_left4, _wrdc_big_left5, _wrdc_big_left6;
-        private int _wrdc_big_left7, _wrdc_big_left8, _wrdc_big_left9, _wrdc_big_left10, _wrdc_big_left11, _wrdc_big_left12;
-        private int _wrdc_big_left13, _wrdc_big_left14, _wrdc_big_left15, _wrdc_big_left16, _wrdc_big_left17;
-        private int _wrdc_big_right1, _wrdc_big_right2, _wrdc_big_right3, _wrdc_big_right4, _wrdc_big_right5, _wrdc_big_right6;
-        private int _wrdc_big_right7, _wrdc_big_right8, _wrdc_big_right9, _wrdc_big_right10, _wrdc_big_right11, _wrdc_big_right12;
-        private int _wrdc_big_right13, _wrdc_big_right14, _wrdc_big_right15, _wrdc_big_right16, _wrdc_big_right17;
-        private int _wrdc_center_left1, _wrdc_center_left2, _wrdc_center_left3, _wrdc_center_left4, _wrdc_center_left5, _wrdc_center_left6;
-        private int _wrdc_center_left7, _wrdc_center_left8, _wrdc_center_left9, _wrdc_center_left10, _wrdc_center_left11, _wrdc_center_left12;
-        private int _wrdc_center_left13, _wrdc_center_left14, _wrdc_center_left15, _wrdc_center_left16, _wrdc_center_left17;
-        private int _wrdc_center_right1, _wrdc_center_right2, _wrdc_center_right3, _wrdc_center_right4, _wrdc_center_right5, _wrdc_center_right6;
-        private int _wrdc_center_right7, _wrdc_center_right8, _wrdc_center_right9, _wrdc_center_right10, _wrdc_center_right11, _wrdc_center_right12;
-        private int _wrdc_center_right13, _wrdc_center_right14, _wrdc_center_right15, _wrdc_center_right16, _wrdc_center_right17;
-        private Brush _wrdcBclkColor_big_left1 = Brushes.White, _wrdcBclkColor_big_left2 = Brushes.White, _wrdcBclkColor_big_left3 = Brushes.White;
-        private Brush _wrdcBclkColor_big_left4 = Brushes.White, _wrdcBclkColor_big_left5 = Brushes.White, _wrdcBclkColor_big_left6 = Brushes.White;
-        private Brush _wrdcBclkColor_big_left7 = Brushes.White, _wrdcBclkColor_big_left8 = Brushes.White, _wrdcBclkColor_big_left9 = Brushes.White;
-        private Brush _wrdcBclkColor_big_left10 = Brushes.White, _wrdcBclkColor_big_left11 = Brushes.White, _wrdcBclkColor_big_left12 = Brushes.White;
-        private Brush _wrdcBclkColor_big_left13 = Brushes.White, _wrdcBclkColor_big_left14 = Brushes.White, _wrdcBclkColor_big_left15 = Brushes.White;
-        private Brush _wrdcBclkColor_big_left16 = Brushes.White, _wrdcBclkColor_big_left17 = Brushes.White;
-        private Brush _wrdcBclkColor_big_right1 = Brushes.White, _wrdcBclkColor_big_right2 = Brushes.White, _wrdcBclkColor_big_right3 = Brushes.White;
-        private Brush _wrdcBclkColor_big_right4 = Brushes.White, _wrdcBclkColor_big_right5 = Brushes.White, _wrdcBclkColor_big_right6 = Brushes.White;
-        private Brush _wrdcBclkColor_big_right7 = Brushes.White, _wrdcBclkColor_big_right8 = Brushes.White, _wrdcBclkColor_big_right9 = Brushes.White;
-        private Brush _wrdcBclkColor_big_right10 = Brushes.White, _wrdcBclkColor_big_right11 = Brushes.White, _wrdcBclkColor_big_right12 = Brushes.White;
-        private Brush _wrdcBclkColor_big_right13 = Brushes.White, _wrdcBclkColor_big_right14 = Brushes.White, _wrdcBclkColor_big_right15 = Brushes.White;
-        private Brush _wrdcBclkColor_big_right16 = Brushes.White, _wrdcBclkColor_big_right17 = Brushes.White;
-        private Brush _wrdcBclkColor_center_left1 = Brushes.White, _wrdcBclkColor_center_left2 = Brushes.White, _wrdcBclkColor_center_left3 = Brushes.White;
-        private Brush _wrdcBclkColor_center_left4 = Brushes.White, _wrdcBclkColor_center_left5 = Brushes.White, _wrdcBclkColor_center_left6 = Brushes.White;
-        private Brush _wrdcBclkColor_center_left7 = Brushes.White, _wrdcBclkColor_center_left8 = Brushes.White, _wrdcBclkColor_center_left9 = Brushes.White;
-        private Brush _wrdcBclkColor_center_left10 = Brushes.White, _wrdcBclkColor_center_left11 = Brushes.White, _wrdcBclkColor_center_left12 = Brushes.White;
+        private int _wrdc_big_left1;
+        private int _wrdc_big_left2;
+        private int _wrdc_big_left3;
+        private int _wrdc_big_left4;
+        private int _wrdc_big_left5;
+        private int _wrdc_big_left6;
+        private int _wrdc_big_left7;
+        private int _wrdc_big_left8;
+        private int _wrdc_big_left9;
+        private int _wrdc_big_left10;
+        private int _wrdc_big_left11;
+        private int _wrdc_big_left12;
+        private int _wrdc_big_left13;
+        private int _wrdc_big_left14;
+        private int _wrdc_big_left15;
+        private int _wrdc_big_left16;
+        private int _wrdc_big_left17;
+        private int _wrdc_big_right1;
+        private int _wrdc_big_right2;
+        private int _wrdc_big_right3;
+        private int _wrdc_big_right4;
+        private int _wrdc_big_right5;
+        private int _wrdc_big_right6;
+        private int _wrdc_big_right7;
+        private int _wrdc_big_right8;
+        private int _wrdc_big_right9;
+        private int _wrdc_big_right10;
+        private int _wrdc_big_right11;
+        private int _wrdc_big_right12;
+        private int _wrdc_big_right13;
+        private int _wrdc_big_right14;
+        private int _wrdc_big_right15;
+        private int _wrdc_big_right16;
+        private int _wrdc_big_right17;
+        private int _wrdc_center_left1;
+        private int _wrdc_center_left2;
+        private int _wrdc_center_left3;
+        private int _wrdc_center_left4;
+        private int _wrdc_center_left5;
+        private int _wrdc_center_left6;
+        private int _wrdc_center_left7;
+        private int _wrdc_center_left8;
+        private int _wrdc_center_left9;
+        private int _wrdc_center_left10;
+        private int _wrdc_center_left11;
+        private int _wrdc_center_left12;
+        private int _wrdc_center_left13;
+        private int _wrdc_center_left14;
+        private int _wrdc_center_left15;
+        private int _wrdc_center_left16;
+        private int _wrdc_center_left17;
+        private int _wrdc_center_right1;
+        private int _wrdc_center_right2;
+        private int _wrdc_center_right3;
+        private int _wrdc_center_right4;
+        private int _wrdc_center_right5;
+        private int _wrdc_center_right6;
+        private int _wrdc_center_right7;
+        private int _wrdc_center_right8;
+        private int _wrdc_center_right9;
+        private int _wrdc_center_right10;
+        private int _wrdc_center_right11;
+        private int _wrdc_center_right12;
+        private int _wrdc_center_right13;
+        private int _wrdc_center_right14;
+        private int _wrdc_center_right15;
+        private int _wrdc_center_right16;
+        private int _wrdc_center_right17;
+        private Brush _wrdcBclkColor_big_left1 = Brushes.White;
+        private Brush _wrdcBclkColor_big_left2 = Brushes.White;
+        private Brush _wrdcBclkColor_big_left3 = Brushes.White;
+        private Brush _wrdcBclkColor_big_left4 = Brushes.White;
+        private Brush _wrdcBclkColor_big_left5 = Brushes.White;
+        private Brush _wrdcBclkColor_big_left6 = Brushes.White;
+        private Brush _wrdcBclkColor_big_left7 = Brushes.White;
+        private Brush _wrdcBclkColor_big_left8 = Brushes.White;
+        private Brush _wrdcBclkColor_big_left9 = Brushes.White;
+        private Brush _wrdcBclkColor_big_left10 = Brushes.White;
+        private Brush _wrdcBclkColor_big_left11 = Brushes.White;
+        private Brush _wrdcBclkColor_big_left12 = Brushes.White;
+        private Brush _wrdcBclkColor_big_left13 = Brushes.White;
+        private Brush _wrdcBclkColor_big_left14 = Brushes.White;
+        private Brush _wrdcBclkColor_big_left15 = Brushes.White;
+        private Brush _wrdcBclkColor_big_left16 = Brushes.White;
+        private Brush _wrdcBclkColor_big_left17 = Brushes.White;
+        private Brush _wrdcBclkColor_big_right1 = Brushes.White;
+        private Brush _wrdcBclkColor_big_right2 = Brushes.White;
+        private Brush _wrdcBclkColor_big_right3 = Brushes.White;
+        private Brush _wrdcBclkColor_big_right4 = Brushes.White;
+        private Brush _wrdcBclkColor_big_right5 = Brushes.White;
+        private Brush _wrdcBclkColor_big_right6 = Brushes.White;
+        private Brush _wrdcBclkColor_big_right7 = Brushes.White;
+        private Brush _wrdcBclkColor_big_right8 = Brushes.White;
+        private Brush _wrdcBclkColor_big_right9 = Brushes.White;
+        private Brush _wrdcBclkColor_big_right10 = Brushes.White;
+        private Brush _wrdcBclkColor_big_right11 = Brushes.White;
+        private Brush _wrdcBclkColor_big_right12 = Brushes.White;
+        private Brush _wrdcBclkColor_big_right13 = Brushes.White;
+        private Brush _wrdcBclkColor_big_right14 = Brushes.White;
+        private Brush _wrdcBclkColor_big_right15 = Brushes.White;
+        private Brush _wrdcBclkColor_big_right16 = Brushes.White;
+        private Brush _wrdcBclkColor_big_right17 = Brushes.White;
+        private Brush _wrdcBclkColor_center_left1 = Brushes.White;
+        private Brush _wrdcBclkColor_center_left2 = Brushes.White;
+        private Brush _wrdcBclkColor_center_left3 = Brushes.White;
+        private Brush _wrdcBclkColor_center_left4 = Brushes.White;
+        private Brush _wrdcBclkColor_center_left5 = Brushes.White;
+        private Brush _wrdcBclkColor_center_left6 = Brushes.White;
+        private Brush _wrdcBclkColor_center_left7 = Brushes.White;
+        private Brush _wrdcBclkColor_center_left8 = Brushes.White;
+        private Brush _wrdcBclkColor_center_left9 = Brushes.White;
+        private Brush _wrdcBclkColor_center_left10 = Brushes.White;
+        private Brush _wrdcBclkColor_center_left11 = Brushes.White;
+        private Brush _wrdcBclkColor_center_left12 = Brushes.White;
         private Brush _wrdcBclkColor_center_left13 = Brushes.White;
-        private Brush _wrdcBclkColor_cr_right4 = Brushes.White, _wrdcBclkColor_cr_right5 = Brushes.White, _wrdcBclkColor_cr_right6 = Brushes.White;
-        private Brush _wrdcBclkColor_cr_right7 = Brushes.White, _wrdcBclkColor_cr_right8 = Brushes.White, _wrdcBclkColor_cr_right9 = Brushes.White;
-        private Brush _wrdcBclkColor_cr_right10 = Brushes.White, _wrdcBclkColor_cr_right11 = Brushes.White, _wrdcBclkColor_cr_right12 = Brushes.White;
-        private Brush _wrdcBclkColor_cr_right13 = Brushes.White, _wrdcBclkColor_cr_right14 = Brushes.White, _wrdcBclkColor_cr_right15 = Brushes.White;
-        private Brush _wrdcBclkColor_cr_right16 = Brushes.White, _wrdcBclkColor_cr_right17 = Brushes.White;
+        private Brush _wrdcBclkColor_cr_right4 = Brushes.White;
+        private Brush _wrdcBclkColor_cr_right5 = Brushes.White;
+        private Brush _wrdcBclkColor_cr_right6 = Brushes.White;
+        private Brush _wrdcBclkColor_cr_right7 = Brushes.White;
+        private Brush _wrdcBclkColor_cr_right8 = Brushes.White;
+        private Brush _wrdcBclkColor_cr_right9 = Brushes.White;
+        private Brush _wrdcBclkColor_cr_right10 = Brushes.White;
+        private Brush _wrdcBclkColor_cr_right11 = Brushes.White;
+        private Brush _wrdcBclkColor_cr_right12 = Brushes.White;
+        private Brush _wrdcBclkColor_cr_right13 = Brushes.White;
+        private Brush _wrdcBclkColor_cr_right14 = Brushes.White;
+        private Brush _wrdcBclkColor_cr_right15 = Brushes.White;
+        private Brush _wrdcBclkColor_cr_right16 = Brushes.White;
+        private Brush _wrdcBclkColor_cr_right17 = Brushes.White;
 
+        /// <summary>
+        /// Built by the page. Publishes the view model through VM, takes the services from the
+        /// host, shows the home panel, loads the curve choices and the first one (target and device
+        /// curves), the equalizer, noise reduction and feedback of the connected aids and the
+        /// assistant, then starts the timer that sends the queued equalizer messages.
+        /// </summary>
         public FineTurningA16ViewModel()
         {
             _dispatcher = Dispatcher.CurrentDispatcher;
             VM = this;
-            IBleOperationServices = App.Current._host?.Services.GetService<IBleOperationServices>()!;
-            IPatientInfoServices = App.Current._host?.Services.GetService<IPatientInfoServices>()!;
-            IAlgorithmServices = App.Current._host?.Services.GetService<IAlgorithmServices>()!;
+            IBleOperationServices = App.Current._host?.Services.GetService<IBleOperationServices>();
+            IPatientInfoServices = App.Current._host?.Services.GetService<IPatientInfoServices>();
+            IAlgorithmServices = App.Current._host?.Services.GetService<IAlgorithmServices>();
             TreeNodeSelectedCommand = new RelayCommand<object>(SelectNode);
             XAxes = new Axis[] { new Axis() };
             IsEnabledAll = true;
@@ -95,14 +203,16 @@ namespace NorriRen.Desk.Core.ViewModels.Fitting
             Norm_visibility = Visibility.Visible;
             Visibliltty_left = Visibility.Collapsed;
             Visibliltty_right = Visibility.Collapsed;
-            // Scene 0 (conversation) is the mode the aids are read and fitted in; the other labels black.
+            // Scene 0 (conversation) is the mode the aids are read and fitted in; the other labels
+            // black.
             Modelselect = "0x00";
             txtblckConversation_color = "red";
             txtblckRestarurant_color = txtblckOutdoor_color = txtblckMusic_color = "black";
             LocationSource = new ObservableCollection<LocationRoad>();
             LocaCurvilinearModel();
             SelectLocation = LocationSource[0];
-            // GetCurveData draws the curves only; the MPO, CR and band cells come from GetCurveDataByEar.
+            // GetCurveData draws the curves only; the MPO, CR and band cells come from
+            // GetCurveDataByEar.
             GetCurveDataByEar(0, 1, 1);
             GetEqByinitialize(model);
             denoise_coeff_load();
@@ -118,14 +228,16 @@ namespace NorriRen.Desk.Core.ViewModels.Fitting
         /// </summary>
         public class LocationRoad
         {
-            public int ID { set; get; }
-            public string Code { set; get; }
-            public string Info { set; get; }
+            public int ID { get; set; }
+
+            public string Code { get; set; }
+
+            public string Info { get; set; }
         }
 
         /// <summary>
-        /// 判断wrdc的bi是否是矩阵: for each ear the selected cells of the big, center and small rows
-        /// must fill a rectangle (a run of rows by a run of bands); no selection passes.
+        /// True when, on each ear, the selected cells of the big, center and small rows fill a
+        /// rectangle (a run of rows by a run of bands), or none is selected.
         /// </summary>
         private bool wrdcIsRettangolare()
         {
@@ -145,7 +257,8 @@ namespace NorriRen.Desk.Core.ViewModels.Fitting
         }
 
         /// <summary>
-        /// SengDspMsg shows the busy state; it ends when both ears' equalizer queues have been sent.
+        /// SengDspMsg shows the busy state; it ends when both ears' equalizer queues have been
+        /// sent.
         /// </summary>
         private void EqQueueSent()
         {
@@ -157,18 +270,19 @@ namespace NorriRen.Desk.Core.ViewModels.Fitting
         }
 
         /// <summary>
-        /// 获取MPO和WRDC的最大值: redraws the curves and band values of each ear whose flag is 1
-        /// from the algorithm service (GetCurveDataByEar, curve rows for output, curveGain rows for
-        /// gain) and then writes each such ear's returned cfg to its aid (setMpoWrdc).
+        /// Gets the MPO and WRDC maxima: redraws the curves and band values of each ear whose flag
+        /// is 1 from the algorithm service (GetCurveDataByEar, curve rows for output, curveGain
+        /// rows for gain) and then writes each such ear's returned cfg to its aid (setMpoWrdc).
         /// </summary>
-        /// <param name="xx">10毫秒帧数</param>
-        /// <param name="po">采样频率</param>
-        /// <param name="datas">总测量频率</param>
+        /// <param name="xx">frames per 10 ms</param>
+        /// <param name="po">sampling frequency</param>
+        /// <param name="datas">total measured frequencies</param>
         public void GetYMaxVaule(int xx, int po, int datas, int left, int right)
         {
             try
             {
-                // The scenes call this from a worker task: the charts' point collections change on the UI thread.
+                // The scenes call this from a worker task: the charts' point collections change
+                // on the UI thread.
                 _dispatcher.Invoke(() => GetCurveDataByEar(SelectLocation.ID == 1 ? 0 : 1, left, right));
                 Assistant_FittingModelA16 model1 = new Assistant_FittingModelA16();
                 Assistant_FittingModelA16 model2 = new Assistant_FittingModelA16();

@@ -40,7 +40,8 @@ namespace NorriRen.Desk.Core.ViewModels.Fitting
             public string Info { get; set; }
         }
 
-        // Selection brushes: a left cell is on in #326CF3 (the text the gain step looks for), a right cell in red.
+        // Selection brushes: a left cell is on in #326CF3 (the text the gain step looks for), a
+        // right cell in red.
         private static readonly Brush Blue = new SolidColorBrush(Color.FromRgb(0x32, 0x6C, 0xF3)).GetAsFrozen() as Brush;
         private static readonly Brush Red = Brushes.Red;
         private static readonly Brush DarkGray = Brushes.DarkGray;
@@ -61,8 +62,6 @@ namespace NorriRen.Desk.Core.ViewModels.Fitting
         private ICommand outdoorDoubleClickItemCommand;
         private ICommand sliderleft1Command;
         private ICommand sliderright1Command;
-
-        private DispatcherTimer dispatcherTimer;
 
         private Visibility _EqualizerVisible = Visibility.Hidden;
         private Visibility _GaincontrolVisible = Visibility.Hidden;
@@ -393,7 +392,7 @@ namespace NorriRen.Desk.Core.ViewModels.Fitting
             GetEqByinitialize(model);
             denoise_coeff_load();
             Getassistant();
-            dispatcherTimer = new DispatcherTimer();
+            DispatcherTimer dispatcherTimer = new DispatcherTimer();
             dispatcherTimer.Interval = TimeSpan.FromMilliseconds(200);
             dispatcherTimer.Tick += DispatcherTimer_Tick;
             dispatcherTimer.Start();
@@ -401,7 +400,8 @@ namespace NorriRen.Desk.Core.ViewModels.Fitting
 
         /// <summary>
         /// True when, on each ear, the selected band cells (rows big, center, small; channels 1 to
-        /// 16, the ones the gain step changes) fill the rectangle that bounds them, or none is selected.
+        /// 16, the ones the gain step changes) fill the rectangle that bounds them, or none is
+        /// selected.
         /// </summary>
         private bool wrdcIsRettangolare()
         {
@@ -421,8 +421,8 @@ namespace NorriRen.Desk.Core.ViewModels.Fitting
         }
 
         /// <summary>
-        /// True when the cells whose brush prints as on fill the rectangle that bounds them (rows by
-        /// bands), or none does. FineTurningA16ViewModel uses it too.
+        /// True when the cells whose brush prints as on fill the rectangle that bounds them (rows
+        /// by bands), or none does. FineTurningA16ViewModel uses it too.
         /// </summary>
         internal static bool IsRettangolare(Brush[,] cells, string on)
         {
@@ -445,8 +445,8 @@ namespace NorriRen.Desk.Core.ViewModels.Fitting
         }
 
         /// <summary>
-        /// Saves the ear's configuration to the session's fitting: updates the stored row of that ear
-        /// or inserts one, keeping the formula chosen for that ear at pre-fitting.
+        /// Saves the ear's configuration to the session's fitting: updates the stored row of that
+        /// ear or inserts one, keeping the formula chosen for that ear at pre-fitting.
         /// </summary>
         public void InsertDspFitting(DSPinfoModel dSPinfo, long modeid, int ear)
         {
