@@ -142,7 +142,7 @@ namespace NorriRen.Desk.Core.Common
                         }
                         // A null entry in the chart list marks a missing measurement. It is kept
                         // as a record with a null value rather than being dropped.
-                        if (audiogramNumModel != null)
+                        if (audiogramNumModel != null && audiogramNumModel.Value != null)
                         {
                             audiogram_Num_Model.value = audiogramNumModel.Value.ToString();
                         }
@@ -222,7 +222,7 @@ namespace NorriRen.Desk.Core.Common
                         }
                         // A null bc point becomes a null value, leaving a gap at that frequency
                         // when reloaded.
-                        if (audiogramNumModel != null)
+                        if (audiogramNumModel != null && audiogramNumModel.Value != null)
                         {
                             // The value is written as text under the current culture, like the ac
                             // values.
@@ -293,7 +293,7 @@ namespace NorriRen.Desk.Core.Common
                         }
                         // Missing mcl points are stored with a null value rather than being
                         // skipped.
-                        if (audiogramNumModel != null)
+                        if (audiogramNumModel != null && audiogramNumModel.Value != null)
                         {
                             // The mcl value is stored as culture-formatted text.
                             audiogram_Num_Model.value = audiogramNumModel.Value.ToString();
@@ -360,7 +360,7 @@ namespace NorriRen.Desk.Core.Common
                                 break;
                         }
                         // A null ucl point becomes a null-valued record.
-                        if (audiogramNumModel != null)
+                        if (audiogramNumModel != null && audiogramNumModel.Value != null)
                         {
                             // The ucl value is stored as culture-formatted text.
                             audiogram_Num_Model.value = audiogramNumModel.Value.ToString();
