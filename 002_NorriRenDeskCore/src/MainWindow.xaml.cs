@@ -23,7 +23,7 @@ namespace NorriRen.Desk.Core
     public partial class MainWindow : HandyControl.Controls.Window
     {
         #region  worm
-        public const int WM_COPYDATA = 0x0C00;
+        public const int WM_COPYDATA = 0x004A;
         /// <summary>
         /// Sequential layout keeps the field order of the native structure; lpData is marshalled as
         /// a null-terminated ANSI string.
