@@ -389,9 +389,12 @@ namespace NorriRen.Desk.Core.ViewModels
             Patient.birthday = birthday.ToString("yyyy-MM-dd");
             Patient.homeTelephone = homeTelephone;
             Patient.workTelephone = workTelephone;
+            Patient.mobileTelePhone = mobileTelePhone;
             Patient.email = email;
+            Patient.country = country;
             Patient.province = province;
             Patient.city = city;
+            Patient.postalCode = postalCode;
             Patient.address1 = address1;
             Patient.address2 = address2;
             Patient.remark = address2;
@@ -476,9 +479,12 @@ namespace NorriRen.Desk.Core.ViewModels
                 Patient.birthday = birthday.ToString("yyyy-MM-dd");
                 Patient.homeTelephone = homeTelephone;
                 Patient.workTelephone = workTelephone;
+                Patient.mobileTelePhone = mobileTelePhone;
                 Patient.email = email;
+                Patient.country = country;
                 Patient.province = province;
                 Patient.city = city;
+                Patient.postalCode = postalCode;
                 Patient.address1 = address1;
                 Patient.address2 = address2;
                 Patient.remark = address2;
@@ -579,9 +585,12 @@ namespace NorriRen.Desk.Core.ViewModels
                     birthday = Convert.ToDateTime(PatientInfo.birthday);
                     homeTelephone = PatientInfo.homeTelephone;
                     workTelephone = PatientInfo.workTelephone;
+                    mobileTelePhone = PatientInfo.mobileTelePhone;
                     email = PatientInfo.email;
+                    country = PatientInfo.country;
                     province = PatientInfo.province;
                     city = PatientInfo.city;
+                    postalCode = PatientInfo.postalCode;
                     address1 = PatientInfo.address1;
                     address2 = PatientInfo.address2;
                     // Age counts whole years of 365.25 days. For example, 3652 days gives 3652 /
