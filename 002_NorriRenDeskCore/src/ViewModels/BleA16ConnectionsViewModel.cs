@@ -285,8 +285,8 @@ namespace NorriRen.Desk.Core.ViewModels
 
         /// <summary>
         /// Reopens the port and scans. isCount counts failed attempts: exceptions at isCount 0, 1,
-        /// 2 and 3 each recurse, and the fourth failure raises it to 4, so it is only logged and
-        /// the method returns. That makes at most four attempts.
+        /// 2 and 3 each recurse, and the fourth failure raises it to 4, so it is logged, the busy
+        /// state is undone and a notice is shown. That makes at most four attempts.
         /// </summary>
         private void BleInitialize(int isCount)
         {
@@ -301,11 +301,13 @@ namespace NorriRen.Desk.Core.ViewModels
                         ScanBleModels[i].BtnIsEnabled = false;
                     }
                 }
-                // Resets both shared connection flags and replaces both selections with
+                // Resets both shared connection flags and devices, and replaces both selections with
                 // placeholders. A rescan therefore starts with neither ear linked in this view
                 // model's state.
                 MianViewModel.VM.Overall_BleConn_Isright = false;
                 MianViewModel.VM.Overall_BleConn_Isleft = false;
+                MianViewModel.VM.Ble_right = new ScanBleModelDto();
+                MianViewModel.VM.Ble_left = new ScanBleModelDto();
                 SelectHearingAid_right = new ScanBleModelDto();
                 SelectHearingAid_left = new ScanBleModelDto();
                 // Blocks the buttons and shows the busy indicator until one of the three outcome
@@ -317,6 +319,7 @@ namespace NorriRen.Desk.Core.ViewModels
                 if (MianViewModel.VM.Overall_IsOpenBle)
                 {
                     IBleOperationServices.Close();
+                    MianViewModel.VM.Overall_IsOpenBle = false;
                 }
                 // Open returning false leads to the "Serial port opening failed" notice. A true
                 // result records the port as open in the shared flag before the At check.
@@ -394,6 +397,12 @@ namespace NorriRen.Desk.Core.ViewModels
                 {
                     BleInitialize(isCount);
                 }
+                else
+                {
+                    LoadLine_vis = Visibility.Collapsed;
+                    LoadBtnforbidden = true;
+                    HandyControl.Controls.Growl.Info(ex.Message, "");
+                }
             }
         }
         /// <summary>
@@ -469,7 +478,7 @@ namespace NorriRen.Desk.Core.ViewModels
                             if (HearingAidsViewModel.VM.selectItemright.seriesName == scanBleModelDto.aidType)//型号扫描判断
                             {
                                 // The first connect on the device's channel and MAC. If it fails,
-                                // only the busy state is undone, and the rows stay disabled.
+                                // the busy state is undone and the free rows are re-enabled.
                                 bool isConn = IBleOperationServices.Conn(scanBleModelDto.channel, scanBleModelDto.mac);
                                 if (isConn)
                                 {
@@ -492,7 +501,7 @@ namespace NorriRen.Desk.Core.ViewModels
                                     string Creditsdata = IBleOperationServices.DataA16(conf_DspModelDto, scanBleModelDto.channel);
                                     _log.Info($"设置左耳返回：" + Creditsdata);
                                     // Disconnect after the ear setting. If it fails, the busy
-                                    // state is undone with no notice, and the rows stay disabled.
+                                    // state is undone with no notice, and the free rows are re-enabled.
                                     bool isDis = IBleOperationServices.Disc(scanBleModelDto.channel, true);
                                     _log.Info($"设置左耳断开蓝牙返回：" + isDis);
                                     if (isDis)
@@ -583,28 +592,45 @@ namespace NorriRen.Desk.Core.ViewModels
                                                 HandyControl.Controls.Growl.Info(share, "");
                                                 LoadLine_vis = Visibility.Collapsed;
                                                 LoadBtnforbidden = true;
+                                                LoadBtnforbidden_Next = MianViewModel.VM.Overall_BleConn_Isleft || MianViewModel.VM.Overall_BleConn_Isright;
                                             }));
                                         }
                                     }
                                     else
                                     {
-                                        // The disconnect after the ear setting failed. Only the
-                                        // busy state is undone here.
+                                        // The disconnect after the ear setting failed. The busy
+                                        // state is undone and the free rows are re-enabled here.
                                         _dispatcher.BeginInvoke(new Action(() =>
                                         {
+                                            for (int i = 0; i < ScanBleModels.Count; i++)
+                                            {
+                                                if (ScanBleModels[i].mac != SelectHearingAid_right.mac && ScanBleModels[i].mac != SelectHearingAid_left.mac)
+                                                {
+                                                    ScanBleModels[i].BtnIsEnabled = true;
+                                                }
+                                            }
                                             LoadLine_vis = Visibility.Collapsed;
                                             LoadBtnforbidden = true;
+                                            LoadBtnforbidden_Next = MianViewModel.VM.Overall_BleConn_Isleft || MianViewModel.VM.Overall_BleConn_Isright;
                                         }));
                                     }
                                 }
                                 else
                                 {
-                                    // The first connect failed. Only the busy state is undone, and
-                                    // the rows stay disabled.
+                                    // The first connect failed. The busy state is undone, and
+                                    // the free rows are re-enabled.
                                     _dispatcher.BeginInvoke(new Action(() =>
                                     {
+                                        for (int i = 0; i < ScanBleModels.Count; i++)
+                                        {
+                                            if (ScanBleModels[i].mac != SelectHearingAid_right.mac && ScanBleModels[i].mac != SelectHearingAid_left.mac)
+                                            {
+                                                ScanBleModels[i].BtnIsEnabled = true;
+                                            }
+                                        }
                                         LoadLine_vis = Visibility.Collapsed;
                                         LoadBtnforbidden = true;
+                                        LoadBtnforbidden_Next = MianViewModel.VM.Overall_BleConn_Isleft || MianViewModel.VM.Overall_BleConn_Isright;
                                     }));
                                 }
                             }
@@ -742,6 +768,7 @@ namespace NorriRen.Desk.Core.ViewModels
                                                 HandyControl.Controls.Growl.Info(share, "");
                                                 LoadLine_vis = Visibility.Collapsed;
                                                 LoadBtnforbidden = true;
+                                                LoadBtnforbidden_Next = MianViewModel.VM.Overall_BleConn_Isleft || MianViewModel.VM.Overall_BleConn_Isright;
                                             }));
                                         }
                                     }
@@ -749,8 +776,16 @@ namespace NorriRen.Desk.Core.ViewModels
                                     {
                                         _dispatcher.BeginInvoke(new Action(() =>
                                         {
+                                            for (int i = 0; i < ScanBleModels.Count; i++)
+                                            {
+                                                if (ScanBleModels[i].mac != SelectHearingAid_right.mac && ScanBleModels[i].mac != SelectHearingAid_left.mac)
+                                                {
+                                                    ScanBleModels[i].BtnIsEnabled = true;
+                                                }
+                                            }
                                             LoadLine_vis = Visibility.Collapsed;
                                             LoadBtnforbidden = true;
+                                            LoadBtnforbidden_Next = MianViewModel.VM.Overall_BleConn_Isleft || MianViewModel.VM.Overall_BleConn_Isright;
                                         }));
                                     }
                                 }
@@ -758,8 +793,16 @@ namespace NorriRen.Desk.Core.ViewModels
                                 {
                                     _dispatcher.BeginInvoke(new Action(() =>
                                     {
+                                        for (int i = 0; i < ScanBleModels.Count; i++)
+                                        {
+                                            if (ScanBleModels[i].mac != SelectHearingAid_right.mac && ScanBleModels[i].mac != SelectHearingAid_left.mac)
+                                            {
+                                                ScanBleModels[i].BtnIsEnabled = true;
+                                            }
+                                        }
                                         LoadLine_vis = Visibility.Collapsed;
                                         LoadBtnforbidden = true;
+                                        LoadBtnforbidden_Next = MianViewModel.VM.Overall_BleConn_Isleft || MianViewModel.VM.Overall_BleConn_Isright;
                                     }));
                                 }
                             }
@@ -799,6 +842,22 @@ namespace NorriRen.Desk.Core.ViewModels
                         }
                     }
                 }, System.Threading.Tasks.TaskCreationOptions.LongRunning);
+                Tl.ContinueWith(t =>
+                {
+                    _log.Warn("异常！原因：" + t.Exception.GetBaseException().Message);
+                    _dispatcher.BeginInvoke(new Action(() =>
+                    {
+                        for (int i = 0; i < ScanBleModels.Count; i++)
+                        {
+                            if (ScanBleModels[i].mac != SelectHearingAid_right.mac && ScanBleModels[i].mac != SelectHearingAid_left.mac)
+                            {
+                                ScanBleModels[i].BtnIsEnabled = true;
+                            }
+                        }
+                        LoadLine_vis = Visibility.Collapsed;
+                        LoadBtnforbidden = true;
+                    }));
+                }, TaskContinuationOptions.OnlyOnFaulted);
             }
             catch (Exception ex)
             {
