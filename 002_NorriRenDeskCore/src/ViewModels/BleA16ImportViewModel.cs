@@ -544,7 +544,7 @@ namespace NorriRen.Desk.Core.ViewModels
 
 
                         #endregion
-                    });
+                    }).ContinueWith(OnImportFaulted, TaskContinuationOptions.OnlyOnFaulted);
                 }
                 else
                 {
@@ -704,7 +704,7 @@ namespace NorriRen.Desk.Core.ViewModels
 
 
                         #endregion
-                    });
+                    }).ContinueWith(OnImportFaulted, TaskContinuationOptions.OnlyOnFaulted);
 
                 }
 
@@ -719,6 +719,18 @@ namespace NorriRen.Desk.Core.ViewModels
                 Growl.Info(str);
                 _log.Warn("异常！原因：" + ex.Message);
             }
+        }
+        private void OnImportFaulted(Task t)
+        {
+            _log.Warn("异常！原因：" + t.Exception?.GetBaseException().Message);
+            _dispatcher.InvokeAsync(() =>
+            {
+                ResourceDictionary language = App.Current.Resources.MergedDictionaries[2];
+                string str = language["Obtain DSP data busy, or DSP data is abnormal, please close the page and try again"].ToString();
+                Growl.Info(str);
+                LoadingCircleVisibility = Visibility.Collapsed;
+                IsEnabledAll = true;
+            });
         }
 
         /// <summary>
