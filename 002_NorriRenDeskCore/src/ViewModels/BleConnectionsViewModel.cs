@@ -228,6 +228,10 @@ namespace NorriRen.Desk.Core.ViewModels
                 _log.Info("1. 蓝牙初始化开始！");
                 SelectHearingAid_right = new ScanBleModelDto();
                 SelectHearingAid_left = new ScanBleModelDto();
+                MianViewModel.VM.Ble_right = new ScanBleModelDto();
+                MianViewModel.VM.Ble_left = new ScanBleModelDto();
+                MianViewModel.VM.Overall_BleConn_Isright = false;
+                MianViewModel.VM.Overall_BleConn_Isleft = false;
                 LoadBtnforbidden = false;
                 LoadBtnforbidden_Next = false;
                 LoadLine_vis = Visibility.Visible;
@@ -304,6 +308,12 @@ namespace NorriRen.Desk.Core.ViewModels
             catch (Exception ex)
             {
                 _log.Warn("异常！原因：" + ex.Message);
+                _dispatcher.InvokeAsync(() =>
+                {
+                    LoadLine_vis = Visibility.Hidden;
+                    LoadBtnforbidden = true;
+                    HandyControl.Controls.Growl.Info(ex.Message, "");
+                });
             }
         }
 
@@ -350,9 +360,8 @@ namespace NorriRen.Desk.Core.ViewModels
                     ScanBleModels[i].BtnIsEnabled = false;
                 }
 
-                // The task is not awaited; the try/catch here only covers starting it, so
-                // exceptions thrown inside the task body are not logged or rethrown by this
-                // method.
+                // The task is not awaited; the try/catch here only covers starting it. A fault in the
+                // task body is logged by the continuation below, which undoes the busy state.
                 Task task = Task.Factory.StartNew(() =>
                 {
                     // Channel 0 selects the right-ear path; every other channel value takes the
@@ -412,13 +421,21 @@ namespace NorriRen.Desk.Core.ViewModels
                                 }
                                 else
                                 {
-                                    // On a failed connection only the spinner and busy flag are
-                                    // restored; the rows disabled at the start of the method are
-                                    // not re-enabled here.
+                                    // On a failed connection the spinner and busy flag are
+                                    // restored and the rows not held by either side are
+                                    // enabled again. Next stays enabled while a side is connected.
                                     _dispatcher.BeginInvoke(() =>
                                     {
                                         LoadLine_vis = Visibility.Hidden;
                                         LoadBtnforbidden = true;
+                                        LoadBtnforbidden_Next = MianViewModel.VM.Overall_BleConn_Isleft || MianViewModel.VM.Overall_BleConn_Isright;
+                                        for (int i = 0; i < ScanBleModels.Count; i++)
+                                        {
+                                            if (ScanBleModels[i].mac != SelectHearingAid_right.mac && ScanBleModels[i].mac != SelectHearingAid_left.mac)
+                                            {
+                                                ScanBleModels[i].BtnIsEnabled = true;
+                                            }
+                                        }
                                     });
                                 }
                             }
@@ -511,12 +528,20 @@ namespace NorriRen.Desk.Core.ViewModels
                                 }
                                 else
                                 {
-                                    // A failed left connection restores the spinner and busy flag
-                                    // only.
+                                    // A failed left connection restores the spinner, the busy flag
+                                    // and the rows not in use, and Next while a side is connected.
                                     _dispatcher.BeginInvoke(() =>
                                     {
                                         LoadLine_vis = Visibility.Hidden;
                                         LoadBtnforbidden = true;
+                                        LoadBtnforbidden_Next = MianViewModel.VM.Overall_BleConn_Isleft || MianViewModel.VM.Overall_BleConn_Isright;
+                                        for (int i = 0; i < ScanBleModels.Count; i++)
+                                        {
+                                            if (ScanBleModels[i].mac != SelectHearingAid_right.mac && ScanBleModels[i].mac != SelectHearingAid_left.mac)
+                                            {
+                                                ScanBleModels[i].BtnIsEnabled = true;
+                                            }
+                                        }
                                     });
                                 }
                             }
@@ -557,6 +582,22 @@ namespace NorriRen.Desk.Core.ViewModels
                         }
                     }
                 }, TaskCreationOptions.LongRunning);
+                task.ContinueWith(t =>
+                {
+                    _log.Warn("异常！原因：" + t.Exception.GetBaseException().Message);
+                    _dispatcher.BeginInvoke(() =>
+                    {
+                        for (int i = 0; i < ScanBleModels.Count; i++)
+                        {
+                            if (ScanBleModels[i].mac != SelectHearingAid_right.mac && ScanBleModels[i].mac != SelectHearingAid_left.mac)
+                            {
+                                ScanBleModels[i].BtnIsEnabled = true;
+                            }
+                        }
+                        LoadLine_vis = Visibility.Hidden;
+                        LoadBtnforbidden = true;
+                    });
+                }, TaskContinuationOptions.OnlyOnFaulted);
             }
             catch (Exception ex)
             {
