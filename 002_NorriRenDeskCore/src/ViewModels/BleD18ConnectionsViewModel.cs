@@ -103,8 +103,8 @@ namespace NorriRen.Desk.Core.ViewModels
         /// </summary>
         private bool _loadBtnforbidden = true;
         /// <summary>
-        /// Starts false and becomes true once a side is connected; BleInitialize and both remove
-        /// methods set it back to false.
+        /// Starts false and becomes true once a side is connected; BleInitialize sets it back to
+        /// false, and each remove method keeps it only while the other side is connected.
         /// </summary>
         private bool _loadBtnforbidden_Next = false;
         /// <summary>
@@ -331,6 +331,12 @@ namespace NorriRen.Desk.Core.ViewModels
                 MianViewModel.VM.Ble_left = new ScanBleModelDto();
                 SelectHearingAid_right = new ScanBleModelDto();
                 SelectHearingAid_left = new ScanBleModelDto();
+                MianViewModel.VM.Overall_BleConn_Isright = false;
+                MianViewModel.VM.Overall_BleConn_Isleft = false;
+                SelectHearingAid_Vis_rightt_none = System.Windows.Visibility.Visible;
+                SelectHearingAid_Vis_rightt = System.Windows.Visibility.Hidden;
+                SelectHearingAid_Vis_left_none = System.Windows.Visibility.Visible;
+                SelectHearingAid_Vis_left = System.Windows.Visibility.Hidden;
                 // Enters the busy state: actions and Next are disabled and the loading line is
                 // shown.
                 LoadBtnforbidden = false;
@@ -442,6 +448,21 @@ namespace NorriRen.Desk.Core.ViewModels
                                 }));
                             }
                         }
+                        _dispatcher.BeginInvoke(new Action(() =>
+                        {
+                            LoadLine_vis = System.Windows.Visibility.Hidden;
+                            LoadBtnforbidden = true;
+                            if (ScanBleModels != null)
+                            {
+                                for (int i = 0; i < ScanBleModels.Count; i++)
+                                {
+                                    if (ScanBleModels[i].mac != SelectHearingAid_right.mac && ScanBleModels[i].mac != SelectHearingAid_left.mac)
+                                    {
+                                        ScanBleModels[i].BtnIsEnabled = true;
+                                    }
+                                }
+                            }
+                        }));
                     });
                 }
                 else
@@ -470,9 +491,15 @@ namespace NorriRen.Desk.Core.ViewModels
             }
             catch (Exception ex)
             {
-                // Logs the message at Warn and rethrows; when this runs on the constructor's or
-                // Retry's task, the rethrown exception ends that task.
+                // Logs the message at Warn, undoes the busy state and rethrows; when this runs on the
+                // constructor's or Retry's task, the rethrown exception ends that task.
                 _log.Warn("异常！原因：" + ex.Message);
+                _dispatcher.BeginInvoke(new Action(() =>
+                {
+                    LoadLine_vis = System.Windows.Visibility.Hidden;
+                    LoadBtnforbidden = true;
+                    HandyControl.Controls.Growl.Info(ex.Message, "");
+                }));
                 throw ex;
             }
         }
@@ -535,7 +562,7 @@ namespace NorriRen.Desk.Core.ViewModels
                             if (HearingAidsViewModel.VM.selectItemright.modelName == scanBleModelDto.aidType)
                             {
                                 // Conn receives the entry's own channel and mac; a false result
-                                // only ends the busy state, with no message.
+                                // ends the busy state and re-enables unselected entries, with no message.
                                 if (IBleOperationServices.Conn(scanBleModelDto.channel, scanBleModelDto.mac))
                                 {
                                     _dispatcher.BeginInvoke(new Action(() =>
@@ -582,6 +609,14 @@ namespace NorriRen.Desk.Core.ViewModels
                                     {
                                         LoadLine_vis = System.Windows.Visibility.Hidden;
                                         LoadBtnforbidden = true;
+                                        LoadBtnforbidden_Next = MianViewModel.VM.Overall_BleConn_Isleft || MianViewModel.VM.Overall_BleConn_Isright;
+                                        for (int i = 0; i < ScanBleModels.Count; i++)
+                                        {
+                                            if (ScanBleModels[i].mac != SelectHearingAid_right.mac && ScanBleModels[i].mac != SelectHearingAid_left.mac)
+                                            {
+                                                ScanBleModels[i].BtnIsEnabled = true;
+                                            }
+                                        }
                                     }));
                                 }
                             }
@@ -696,6 +731,14 @@ namespace NorriRen.Desk.Core.ViewModels
                                     {
                                         LoadLine_vis = System.Windows.Visibility.Hidden;
                                         LoadBtnforbidden = true;
+                                        LoadBtnforbidden_Next = MianViewModel.VM.Overall_BleConn_Isleft || MianViewModel.VM.Overall_BleConn_Isright;
+                                        for (int i = 0; i < ScanBleModels.Count; i++)
+                                        {
+                                            if (ScanBleModels[i].mac != SelectHearingAid_right.mac && ScanBleModels[i].mac != SelectHearingAid_left.mac)
+                                            {
+                                                ScanBleModels[i].BtnIsEnabled = true;
+                                            }
+                                        }
                                     }));
                                 }
                             }
@@ -721,6 +764,13 @@ namespace NorriRen.Desk.Core.ViewModels
                                 {
                                     HandyControl.Controls.Growl.Info("İşitme cihazı seçimi, bağlı işitme cihazının modeliyle eşleşmiyor！", "");
                                 }
+                                for (int i = 0; i < ScanBleModels.Count; i++)
+                                {
+                                    if (ScanBleModels[i].mac != SelectHearingAid_right.mac && ScanBleModels[i].mac != SelectHearingAid_left.mac)
+                                    {
+                                        ScanBleModels[i].BtnIsEnabled = true;
+                                    }
+                                }
                             }
                         }
                         else
@@ -744,6 +794,13 @@ namespace NorriRen.Desk.Core.ViewModels
                             else if (LanguageConfiguration.Configuration.SelectedLanguage == LanguageConfiguration.Configuration.Languages["tur-TR"])
                             {
                                 HandyControl.Controls.Growl.Info("Lütfen uygun işitme cihazını seçin！", "");
+                            }
+                            for (int i = 0; i < ScanBleModels.Count; i++)
+                            {
+                                if (ScanBleModels[i].mac != SelectHearingAid_right.mac && ScanBleModels[i].mac != SelectHearingAid_left.mac)
+                                {
+                                    ScanBleModels[i].BtnIsEnabled = true;
+                                }
                             }
                         }
                     }
@@ -813,7 +870,7 @@ namespace NorriRen.Desk.Core.ViewModels
                     }));
                     LoadLine_vis = System.Windows.Visibility.Hidden;
                     LoadBtnforbidden = true;
-                    LoadBtnforbidden_Next = false;
+                    LoadBtnforbidden_Next = MianViewModel.VM.Overall_BleConn_Isright;
                 }, TaskCreationOptions.LongRunning);
             }
             catch (Exception ex)
@@ -844,7 +901,7 @@ namespace NorriRen.Desk.Core.ViewModels
                     }));
                     LoadLine_vis = System.Windows.Visibility.Hidden;
                     LoadBtnforbidden = true;
-                    LoadBtnforbidden_Next = false;
+                    LoadBtnforbidden_Next = MianViewModel.VM.Overall_BleConn_Isleft;
                 });
             }
             catch (Exception ex)
