@@ -252,9 +252,10 @@ namespace NorriRen.Desk.Core.ViewModels
                                             conf_dspModel2.protocolIndex = cmm.protocolIndex;
                                             conf_dspModel2.cmd = "";
                                              conf_dspModel2.cfg=NewFittingModelH01.cfg;
-                                            // The reply is held only in this local; the loop moves
-                                            // on to the next write whatever it returns.
+                                            // A null reply ends the task before anything is
+                                            // stored or saved.
                                             DSPinfoModel DSPinfoModel = IBleOperationServices.Data(conf_dspModel2, 0);
+                                            if (DSPinfoModel == null) throw new InvalidOperationException("DSP write returned no data");
                                         }
                                     }
                                     // The fitted cfg, not the one read from the device, becomes
@@ -326,6 +327,7 @@ namespace NorriRen.Desk.Core.ViewModels
                                             conf_dspModel2.cmd = "";
                                             conf_dspModel2.cfg = NewFittingModelH01.cfg;
                                             DSPinfoModel DSPinfoModel = IBleOperationServices.Data(conf_dspModel2, 1);
+                                            if (DSPinfoModel == null) throw new InvalidOperationException("DSP write returned no data");
                                         }
                                     }
                                     // The fitted cfg becomes the stored left-ear model and is
@@ -364,7 +366,7 @@ namespace NorriRen.Desk.Core.ViewModels
                             var _msg1 = App.Current.Resources.MergedDictionaries[2]["Import was successful"].ToString();
                             HandyControl.Controls.Growl.Info(_msg1, "");
                         }));
-                    });
+                    }).ContinueWith(OnImportFaulted, TaskContinuationOptions.OnlyOnFaulted);
                 }
                 else
                 {
@@ -422,7 +424,7 @@ namespace NorriRen.Desk.Core.ViewModels
                             var _msg1 = App.Current.Resources.MergedDictionaries[2]["Import was successful"].ToString();
                             HandyControl.Controls.Growl.Info(_msg1, "");
                         }));
-                    });
+                    }).ContinueWith(OnImportFaulted, TaskContinuationOptions.OnlyOnFaulted);
                 }
             }
             catch (Exception ex)
@@ -433,6 +435,17 @@ namespace NorriRen.Desk.Core.ViewModels
                 HandyControl.Controls.Growl.Info(_msg, "");
                 _log.Warn("异常！原因：" + ex.Message);
             }
+        }
+        private void OnImportFaulted(Task t)
+        {
+            _log.Warn("异常！原因：" + t.Exception?.GetBaseException().Message);
+            _dispatcher.BeginInvoke(new System.Action(() =>
+            {
+                LoadingCircleVisibility = Visibility.Hidden;
+                IsEnabledAll = true;
+                var _msg = App.Current.Resources.MergedDictionaries[2]["Obtain DSP data busy, or DSP data is abnormal, please close the page and try again"].ToString();
+                HandyControl.Controls.Growl.Info(_msg, "");
+            }));
         }
         /// <summary>
         /// Saves one ear's DSP model for the current session. If a fitting row already exists for
