@@ -97,7 +97,7 @@ namespace NorriRen.Desk.Core.ViewModels.Fitting
         {
             // Any band tested here that is not Blue sends control to the else branch, which
             // selects the row instead of clearing it.
-            if (WrdcBclkColor_center_left1 == Blue && WrdcBclkColor_center_left2 == Blue && WrdcBclkColor_center_left3 == Blue && WrdcBclkColor_center_left4 == Blue && WrdcBclkColor_center_left5 == Blue && WrdcBclkColor_center_left6 == Blue && WrdcBclkColor_center_left7 == Blue && WrdcBclkColor_center_left8 == Blue && WrdcBclkColor_center_left9 == Blue && WrdcBclkColor_center_left10 == Blue && WrdcBclkColor_center_left11 == Blue && WrdcBclkColor_center_left12 == Blue && WrdcBclkColor_center_left13 == Blue && WrdcBclkColor_center_left14 == Blue && WrdcBclkColor_center_left15 == Blue && WrdcBclkColor_center_left16 == Blue)
+            if (WrdcBclkColor_center_left1 == Blue && WrdcBclkColor_center_left2 == Blue && WrdcBclkColor_center_left3 == Blue && WrdcBclkColor_center_left4 == Blue && WrdcBclkColor_center_left5 == Blue && WrdcBclkColor_center_left6 == Blue && WrdcBclkColor_center_left7 == Blue && WrdcBclkColor_center_left8 == Blue && WrdcBclkColor_center_left9 == Blue && WrdcBclkColor_center_left10 == Blue && WrdcBclkColor_center_left11 == Blue && WrdcBclkColor_center_left12 == Blue && WrdcBclkColor_center_left13 == Blue && WrdcBclkColor_center_left14 == Blue && WrdcBclkColor_center_left15 == Blue && WrdcBclkColor_center_left16 == Blue && WrdcBclkColor_center_left17 == Blue)
             {
                 // Clearing writes indexes 1 through 17, which leaves the row uniformly DarkGray.
                 WrdcBclkColor_center_left1 = DarkGray;
