@@ -489,19 +489,24 @@ namespace NorriRen.Desk.Core.ViewModels.Fitting
             // new scene.
             Task.Factory.StartNew(() =>
             {
-                GetModelCfg("0x00");
-                GetEqByinitialize(0);
-                denoise_coeff_load();
-                GetYMaxVaule(0, 0, 0, 1, 1);
-                // The spinner and enabled state are reset through _dispatcher because the task
-                // runs off the UI thread. This step is reached only after all four loads return,
-                // so an exception in any of them leaves the spinner visible and the screen
-                // disabled.
-                _dispatcher.InvokeAsync(() =>
+                try
                 {
-                    LoadingCircleVisibility = Visibility.Hidden;
-                    IsEnabledAll = true;
-                });
+                    GetModelCfg("0x00");
+                    GetEqByinitialize(0);
+                    denoise_coeff_load();
+                    GetYMaxVaule(0, 0, 0, 1, 1);
+                }
+                finally
+                {
+                    // The spinner and enabled state are reset through _dispatcher because the task
+                    // runs off the UI thread. This step runs after the loads end, whether they
+                    // return or throw.
+                    _dispatcher.InvokeAsync(() =>
+                    {
+                        LoadingCircleVisibility = Visibility.Hidden;
+                        IsEnabledAll = true;
+                    });
+                }
             });
         }
 
@@ -528,15 +533,21 @@ namespace NorriRen.Desk.Core.ViewModels.Fitting
             IsEnabledAll = false;
             Task.Factory.StartNew(() =>
             {
-                GetModelCfg("0x01");
-                GetEqByinitialize(1);
-                denoise_coeff_load();
-                GetYMaxVaule(0, 0, 0, 1, 1);
-                _dispatcher.InvokeAsync(() =>
+                try
                 {
-                    LoadingCircleVisibility = Visibility.Hidden;
-                    IsEnabledAll = true;
-                });
+                    GetModelCfg("0x01");
+                    GetEqByinitialize(1);
+                    denoise_coeff_load();
+                    GetYMaxVaule(0, 0, 0, 1, 1);
+                }
+                finally
+                {
+                    _dispatcher.InvokeAsync(() =>
+                    {
+                        LoadingCircleVisibility = Visibility.Hidden;
+                        IsEnabledAll = true;
+                    });
+                }
             });
         }
 
@@ -565,16 +576,23 @@ namespace NorriRen.Desk.Core.ViewModels.Fitting
             IsEnabledAll = false;
             Task.Factory.StartNew(() =>
             {
-                GetModelCfg("0x03");
-                GetEqByinitialize(3);
-                denoise_coeff_load();
-                GetYMaxVaule(0, 0, 0, 1, 1);
-                // The screen is enabled again on the UI thread after the four loads finish.
-                _dispatcher.InvokeAsync(() =>
+                try
                 {
-                    LoadingCircleVisibility = Visibility.Hidden;
-                    IsEnabledAll = true;
-                });
+                    GetModelCfg("0x03");
+                    GetEqByinitialize(3);
+                    denoise_coeff_load();
+                    GetYMaxVaule(0, 0, 0, 1, 1);
+                }
+                finally
+                {
+                    // The screen is enabled again on the UI thread after the four loads end, whether
+                    // they return or throw.
+                    _dispatcher.InvokeAsync(() =>
+                    {
+                        LoadingCircleVisibility = Visibility.Hidden;
+                        IsEnabledAll = true;
+                    });
+                }
             });
 
 
@@ -604,17 +622,23 @@ namespace NorriRen.Desk.Core.ViewModels.Fitting
             IsEnabledAll = false;
             Task.Factory.StartNew(() =>
             {
-                GetModelCfg("0x02");
-                GetEqByinitialize(2);
-                denoise_coeff_load();
-                // All four scenes pass the same arguments to GetYMaxVaule. Only GetModelCfg and
-                // GetEqByinitialize change with the scene.
-                GetYMaxVaule(0, 0, 0, 1, 1);
-                _dispatcher.InvokeAsync(() =>
+                try
                 {
-                    LoadingCircleVisibility = Visibility.Hidden;
-                    IsEnabledAll = true;
-                });
+                    GetModelCfg("0x02");
+                    GetEqByinitialize(2);
+                    denoise_coeff_load();
+                    // All four scenes pass the same arguments to GetYMaxVaule. Only GetModelCfg and
+                    // GetEqByinitialize change with the scene.
+                    GetYMaxVaule(0, 0, 0, 1, 1);
+                }
+                finally
+                {
+                    _dispatcher.InvokeAsync(() =>
+                    {
+                        LoadingCircleVisibility = Visibility.Hidden;
+                        IsEnabledAll = true;
+                    });
+                }
             });
 
         }
