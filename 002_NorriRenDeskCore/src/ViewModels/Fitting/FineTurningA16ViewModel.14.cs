@@ -5,8 +5,8 @@
  * when it is "#FFFF0000". The output-limit row is stepped only when all seventeen of an ear's
  * limit cells are selected, and the new values go into a fresh list rather than back into the
  * model array. Gain properties are changed immediately. Flags and sixteen-slot delta arrays record
- * what changed for GetYMaxVauleByPo, which runs only if no ear had both its limit and its gains
- * touched in this call.
+ * what changed for GetYMaxVauleByPo. An ear whose limit and gains were both touched in this call
+ * has its limit step dropped, and the gain changes are still redrawn.
  */
 using CommunityToolkit.Mvvm.ComponentModel;
 using HandyControl.Controls;
@@ -37,7 +37,7 @@ public partial class FineTurningA16ViewModel : ObservableObject
     /// <summary>
     /// Performs one step of size value. Control runs top to bottom: the left limit row, the right
     /// limit row, then the big, center and small gain bands for both ears, then the conflict check
-    /// that chooses between a warning and the redraw call. The limit code only looks at the sign of
+    /// that may show a warning before the redraw call. The limit code only looks at the sign of
     /// value, and a zero value goes through the same branch as a negative one. Gain bands receive
     /// value exactly as given. With value 0, gains therefore stay unchanged, but the flags of every
     /// selected band are still set.
@@ -315,7 +315,7 @@ public partial class FineTurningA16ViewModel : ObservableObject
             // if either ear's cell is selected, and each inner test acts for its own ear, so one
             // call can step the same band on both ears. The property is changed at once, before
             // the conflict check at the end, so the change stays even when that check shows the
-            // warning and skips the redraw.
+            // warning, and it is still redrawn.
             if (WrdcBclkColor_big_left1.ToString() == "#FF326CF3")
             {
                 // For example, Wrdc_big_left1 at 10 with value -2 becomes 8 and d[0] becomes -2.
@@ -1228,8 +1228,8 @@ public partial class FineTurningA16ViewModel : ObservableObject
         }
         // Left conflict: a left limit step and a left gain change happened in the same call. For
         // example, selecting all left limit cells plus left center band 5 sets num2 and num3 to 0,
-        // so the tip appears and GetYMaxVauleByPo is not called, even though Wrdc_center_left5 has
-        // already been stepped.
+        // so the tip appears and the left limit step is dropped, while Wrdc_center_left5, already
+        // stepped, is still passed to GetYMaxVauleByPo.
         if (num2 == 0 && num3 == 0)
         {
             // The same resource lookup as the limit tips, this time for the separate-adjustment
@@ -1237,14 +1237,22 @@ public partial class FineTurningA16ViewModel : ObservableObject
             ResourceDictionary resource = (ResourceDictionary)Application.Current.Resources.MergedDictionaries[2];
             string tip = resource[@"Please adjust MPO data separately"].ToString();
             HandyControl.Controls.Growl.Info(tip);
+            s.Clear();
+            if (num4 == 0 && num5 == 0)
+            {
+                bc.Clear();
+            }
+            GetYMaxVauleByPo(1, 0, value, book, ele, d, z, e, ac, i, at, s, bc);
         }
         else if (num4 == 0 && num5 == 0)
         {
             // Reached only when the left ear has no conflict. A right conflict also shows the tip
-            // and skips the redraw for both ears.
+            // and drops the right limit step before the redraw.
             ResourceDictionary resource = (ResourceDictionary)Application.Current.Resources.MergedDictionaries[2];
             string tip = resource[@"Please adjust MPO data separately"].ToString();
             HandyControl.Controls.Growl.Info(tip);
+            bc.Clear();
+            GetYMaxVauleByPo(1, 0, value, book, ele, d, z, e, ac, i, at, s, bc);
         }
         else
         {
