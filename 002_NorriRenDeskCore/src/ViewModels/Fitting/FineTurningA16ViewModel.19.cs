@@ -219,7 +219,7 @@ namespace NorriRen.Desk.Core.ViewModels.Fitting
                 {
                     if (MianViewModel.VM.ASPinfoModel_left_A16.cfg != null)
                     {
-                        // This indexing expects the stored array to have at least 16 entries. A
+                        // This indexing expects the stored array to have at least 17 entries. A
                         // shorter array throws IndexOutOfRangeException, which reaches the caller,
                         // and any fields already assigned keep their new values.
                         var eq = MianViewModel.VM.ASPinfoModel_left_A16.cfg.cfg.eq;
@@ -239,12 +239,12 @@ namespace NorriRen.Desk.Core.ViewModels.Fitting
                         eql_14 = A16EqToInt(eq[13]);
                         eql_15 = A16EqToInt(eq[14]);
                         eql_16 = A16EqToInt(eq[15]);
-                        eql_17 = A16EqToInt(eq[15]);
+                        eql_17 = A16EqToInt(eq[16]);
 
                     }
                     else
                     {
-                        Visibliltty_right = Visibility.Visible;
+                        Visibliltty_left = Visibility.Visible;
                     }
                 }
                 else
@@ -275,7 +275,7 @@ namespace NorriRen.Desk.Core.ViewModels.Fitting
                         eqr_14 = A16EqToInt(eq[13]);
                         eqr_15 = A16EqToInt(eq[14]);
                         eqr_16 = A16EqToInt(eq[15]);
-                        eqr_17 = A16EqToInt(eq[15]);
+                        eqr_17 = A16EqToInt(eq[16]);
                     }
                     else
                     {
