@@ -32,6 +32,7 @@ namespace NorriRen.Desk.Core.ViewModels.Fitting
 {
     public partial class FineTurningA16ViewModel : ObservableObject
     {
+        private List<fitting_assistantModel> fitting_assistantModelDataListAll = new List<fitting_assistantModel>();
         /// <summary>
         /// Fills the three lists that the tree and answer lookups read. The catalogue and its
         /// question entries are fetched with the same language id, so categories, tree and answers
@@ -51,6 +52,7 @@ namespace NorriRen.Desk.Core.ViewModels.Fitting
                 // Stores the full answer list in a field, so SelectNode and Getfitting_assistant
                 // can search it after this method returns.
                 fitting_assistantModelDataList1 = fitting_assistantModelDataList;
+                fitting_assistantModelDataListAll = fitting_assistantModelDataList;
                 // Only level-0 catalogue entries become categories. The tree below uses only
                 // level-1 entries.
                 VarietyassistantTopData = GetvarietyList(fitting_AssistantTopModelDatalist);
@@ -63,6 +65,7 @@ namespace NorriRen.Desk.Core.ViewModels.Fitting
                 //助听器辅助工具目录具体内容
                 List<fitting_assistantModel> fitting_assistantModelDataList = IAlgorithmServices.getfitting_assistant(1);
                 fitting_assistantModelDataList1 = fitting_assistantModelDataList;
+                fitting_assistantModelDataListAll = fitting_assistantModelDataList;
                 VarietyassistantTopData = GetvarietyList(fitting_AssistantTopModelDatalist);
                 TypeselectionDatalist = GetTypeselection(fitting_AssistantTopModelDatalist, fitting_assistantModelDataList);
             }
@@ -93,9 +96,9 @@ namespace NorriRen.Desk.Core.ViewModels.Fitting
             if (fitting_AssistantTopModel.level == 3)
             {
                 // Overwrites the shared list with the filtered one. Until Getassistant reloads it,
-                // SelectNode can find only entries whose assistantId equals this entry's
+                // SelectNode can find only entries whose questionType equals this entry's
                 // assistantTopId.
-                fitting_assistantModelDataList1 = fitting_assistantModelDataList1.Where(x => x.assistantId == fitting_AssistantTopModel.assistantTopId).ToList();
+                fitting_assistantModelDataList1 = fitting_assistantModelDataListAll.Where(x => x.questionType == fitting_AssistantTopModel.assistantTopId).ToList();
             }
 
         }
@@ -190,9 +193,8 @@ namespace NorriRen.Desk.Core.ViewModels.Fitting
                 if (currentNode.treeList == null)
                 {
                     // Takes the first answer whose assistantId matches the node's topId. If the
-                    // list has no match, indexing the empty result throws
-                    // ArgumentOutOfRangeException.
-                    fitting_assistantModel = fitting_assistantModelDataList1.Where(x => x.assistantId == currentNode.topId).ToList()[0];
+                    // list has no match, an empty answer is shown.
+                    fitting_assistantModel = fitting_assistantModelDataList1.Where(x => x.assistantId == currentNode.topId).FirstOrDefault() ?? new fitting_assistantModel();
 
                 }
                 else
