@@ -6,7 +6,7 @@
  * (left) or bc (right). It then walks three rows of 16 channel cells per ear (big, center, small),
  * adds the step to each highlighted cell's bound field and records it in a 16-slot array for that
  * row and ear. Local flags record which ears changed, and the call aborts with a warning if MPO
- * and channel cells were mixed on one ear.
+ * and channel cells were mixed on one ear, after taking the step back from every stepped cell.
  */
 using CommunityToolkit.Mvvm.ComponentModel;
 using HandyControl.Controls;
@@ -1707,24 +1707,108 @@ namespace NorriRen.Desk.Core.ViewModels.Fitting
 
 
 
-            // A left MPO step combined with any left channel cell is refused. When this return
-            // happens, the channel fields stepped above already hold their new values, and
+            // An MPO step combined with any channel cell of the same ear is refused. Mixing
+            // across ears, such as left MPO with right channel cells, passes. When this return
+            // happens, the channel fields stepped above on both ears are restored, and
             // GetYMaxVauleByPo is not called.
-            if (IF2 == 0 && IF == 0)
+            if ((IF2 == 0 && IF == 0) || (IN == 0 && IS == 0))
             {
-
-                ResourceDictionary dic = Application.Current.Resources.MergedDictionaries[2];
-
-                var str = dic["Please adjust MPO data separately"].ToString();
-
-                Growl.Info(str, "");
-                return;
-            }
-
-            // The same rule applies to the right ear. Mixing across ears, such as left MPO with
-            // right channel cells, passes both checks.
-            if (IN == 0 && IS == 0)
-            {
+                Wrdc_big_left1 -= methodD[0];
+                Wrdc_big_left2 -= methodD[1];
+                Wrdc_big_left3 -= methodD[2];
+                Wrdc_big_left4 -= methodD[3];
+                Wrdc_big_left5 -= methodD[4];
+                Wrdc_big_left6 -= methodD[5];
+                Wrdc_big_left7 -= methodD[6];
+                Wrdc_big_left8 -= methodD[7];
+                Wrdc_big_left9 -= methodD[8];
+                Wrdc_big_left10 -= methodD[9];
+                Wrdc_big_left11 -= methodD[10];
+                Wrdc_big_left12 -= methodD[11];
+                Wrdc_big_left13 -= methodD[12];
+                Wrdc_big_left14 -= methodD[13];
+                Wrdc_big_left15 -= methodD[14];
+                Wrdc_big_left16 -= methodD[15];
+                Wrdc_center_left1 -= methodE[0];
+                Wrdc_center_left2 -= methodE[1];
+                Wrdc_center_left3 -= methodE[2];
+                Wrdc_center_left4 -= methodE[3];
+                Wrdc_center_left5 -= methodE[4];
+                Wrdc_center_left6 -= methodE[5];
+                Wrdc_center_left7 -= methodE[6];
+                Wrdc_center_left8 -= methodE[7];
+                Wrdc_center_left9 -= methodE[8];
+                Wrdc_center_left10 -= methodE[9];
+                Wrdc_center_left11 -= methodE[10];
+                Wrdc_center_left12 -= methodE[11];
+                Wrdc_center_left13 -= methodE[12];
+                Wrdc_center_left14 -= methodE[13];
+                Wrdc_center_left15 -= methodE[14];
+                Wrdc_center_left16 -= methodE[15];
+                Wrdc_small_left1 -= methodI[0];
+                Wrdc_small_left2 -= methodI[1];
+                Wrdc_small_left3 -= methodI[2];
+                Wrdc_small_left4 -= methodI[3];
+                Wrdc_small_left5 -= methodI[4];
+                Wrdc_small_left6 -= methodI[5];
+                Wrdc_small_left7 -= methodI[6];
+                Wrdc_small_left8 -= methodI[7];
+                Wrdc_small_left9 -= methodI[8];
+                Wrdc_small_left10 -= methodI[9];
+                Wrdc_small_left11 -= methodI[10];
+                Wrdc_small_left12 -= methodI[11];
+                Wrdc_small_left13 -= methodI[12];
+                Wrdc_small_left14 -= methodI[13];
+                Wrdc_small_left15 -= methodI[14];
+                Wrdc_small_left16 -= methodI[15];
+                Wrdc_big_right1 -= methodZ[0];
+                Wrdc_big_right2 -= methodZ[1];
+                Wrdc_big_right3 -= methodZ[2];
+                Wrdc_big_right4 -= methodZ[3];
+                Wrdc_big_right5 -= methodZ[4];
+                Wrdc_big_right6 -= methodZ[5];
+                Wrdc_big_right7 -= methodZ[6];
+                Wrdc_big_right8 -= methodZ[7];
+                Wrdc_big_right9 -= methodZ[8];
+                Wrdc_big_right10 -= methodZ[9];
+                Wrdc_big_right11 -= methodZ[10];
+                Wrdc_big_right12 -= methodZ[11];
+                Wrdc_big_right13 -= methodZ[12];
+                Wrdc_big_right14 -= methodZ[13];
+                Wrdc_big_right15 -= methodZ[14];
+                Wrdc_big_right16 -= methodZ[15];
+                wrdc_center_right1 -= methodAC[0];
+                wrdc_center_right2 -= methodAC[1];
+                wrdc_center_right3 -= methodAC[2];
+                wrdc_center_right4 -= methodAC[3];
+                wrdc_center_right5 -= methodAC[4];
+                wrdc_center_right6 -= methodAC[5];
+                wrdc_center_right7 -= methodAC[6];
+                wrdc_center_right8 -= methodAC[7];
+                wrdc_center_right9 -= methodAC[8];
+                wrdc_center_right10 -= methodAC[9];
+                wrdc_center_right11 -= methodAC[10];
+                wrdc_center_right12 -= methodAC[11];
+                wrdc_center_right13 -= methodAC[12];
+                wrdc_center_right14 -= methodAC[13];
+                wrdc_center_right15 -= methodAC[14];
+                wrdc_center_right16 -= methodAC[15];
+                Wrdc_small_right1 -= methodAS[0];
+                Wrdc_small_right2 -= methodAS[1];
+                Wrdc_small_right3 -= methodAS[2];
+                Wrdc_small_right4 -= methodAS[3];
+                Wrdc_small_right5 -= methodAS[4];
+                Wrdc_small_right6 -= methodAS[5];
+                Wrdc_small_right7 -= methodAS[6];
+                Wrdc_small_right8 -= methodAS[7];
+                Wrdc_small_right9 -= methodAS[8];
+                Wrdc_small_right10 -= methodAS[9];
+                Wrdc_small_right11 -= methodAS[10];
+                Wrdc_small_right12 -= methodAS[11];
+                Wrdc_small_right13 -= methodAS[12];
+                Wrdc_small_right14 -= methodAS[13];
+                Wrdc_small_right15 -= methodAS[14];
+                Wrdc_small_right16 -= methodAS[15];
 
                 ResourceDictionary dic = Application.Current.Resources.MergedDictionaries[2];
 
