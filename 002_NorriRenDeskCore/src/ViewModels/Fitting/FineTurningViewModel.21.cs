@@ -6,7 +6,7 @@
  * For each handled ear, the three returned curves become chart points and seventeen-field rows,
  * and the returned configuration replaces the stored one. Protocol indexes and configuration are
  * collected into two Assistant_FittingModel instances, which are passed together to setMpoWrdc;
- * any exception skips that call and shows a localized notice instead.
+ * an exception shows a localized notice, and setMpoWrdc is then called only if the right ear was stored.
  */
 using CommunityToolkit.Mvvm.Input;
 using LiveChartsCore;
@@ -43,7 +43,13 @@ namespace NorriRen.Desk.Core.ViewModels.Fitting
         {
             // Everything below runs inside one try. If the left-ear half fails after the right-ear
             // half finished, the right ear's series, fields and stored configuration are already
-            // updated, and setMpoWrdc is not called for that attempt.
+            // updated, and setMpoWrdc is still called from the catch with the right ear's model.
+            // Both models start empty. An ear that is skipped, because its flag is not 1 or
+            // its stored configuration is null, leaves its model with no protocol indexes and
+            // no configuration. It is still handed to setMpoWrdc in that state.
+            Assistant_FittingModel model1 = new Assistant_FittingModel();
+            Assistant_FittingModel model2 = new Assistant_FittingModel();
+            bool mpoWrdcCalled = false;
             try
             {
                 // One request object serves both ears. Only model and cfg change between the right
@@ -64,11 +70,6 @@ namespace NorriRen.Desk.Core.ViewModels.Fitting
                 // The view model's model member is read once, at this point, so whatever it holds
                 // when the method starts is sent for both ears.
                 curveDataInfoDTO.mode = model;
-                // Both models start empty. An ear that is skipped, because its flag is not 1 or
-                // its stored configuration is null, leaves its model with no protocol indexes and
-                // no configuration. It is still handed to setMpoWrdc in that state.
-                Assistant_FittingModel model1 = new Assistant_FittingModel();
-                Assistant_FittingModel model2 = new Assistant_FittingModel();
                 // Only the exact value 1 selects an ear; 0 or any other number skips it. Right is
                 // handled before left, and both can be handled in one call, which makes two
                 // service requests.
@@ -713,10 +714,16 @@ namespace NorriRen.Desk.Core.ViewModels.Fitting
                 // This line is reached only when both ear blocks finished without an exception. It
                 // always receives both models, including an empty one for a skipped ear; with both
                 // flags off, both models are empty.
+                mpoWrdcCalled = true;
                 setMpoWrdc(model1, model2);
             }
             catch (System.Exception ex)
             {
+                // A right ear whose stored configuration was already replaced is still sent.
+                if (!mpoWrdcCalled && model1.cfg != null)
+                {
+                    setMpoWrdc(model1, model2);
+                }
                 // Any failure ends here: the service call, a null reply, a short array or a
                 // conversion. The message text is looked up by key in the third merged resource
                 // dictionary, so that dictionary's position matters and it must hold this key. A
