@@ -337,9 +337,9 @@ namespace NorriRen.Desk.Core.ViewModels.Fitting
             }
             else
             {
-                // Otherwise the shared Brushes.Blue instance is assigned. The left-ear rows
+                // Otherwise the class's Blue brush (#FF326CF3) is assigned. The left-ear rows
                 // highlight with Blue, while the right-ear rows use Red.
-                WrdcBclkColor_big_left1 = System.Windows.Media.Brushes.Blue;
+                WrdcBclkColor_big_left1 = Blue;
             }
         }
         /// <summary>
@@ -358,7 +358,7 @@ namespace NorriRen.Desk.Core.ViewModels.Fitting
             }
             else
             {
-                WrdcBclkColor_big_left2 = System.Windows.Media.Brushes.Blue;
+                WrdcBclkColor_big_left2 = Blue;
             }
         }
         /// <summary>
@@ -374,7 +374,7 @@ namespace NorriRen.Desk.Core.ViewModels.Fitting
             }
             else
             {
-                WrdcBclkColor_big_left3 = System.Windows.Media.Brushes.Blue;
+                WrdcBclkColor_big_left3 = Blue;
             }
         }
         /// <summary>
@@ -390,7 +390,7 @@ namespace NorriRen.Desk.Core.ViewModels.Fitting
             }
             else
             {
-                WrdcBclkColor_big_left4 = System.Windows.Media.Brushes.Blue;
+                WrdcBclkColor_big_left4 = Blue;
             }
         }
         /// <summary>
@@ -406,7 +406,7 @@ namespace NorriRen.Desk.Core.ViewModels.Fitting
             }
             else
             {
-                WrdcBclkColor_big_left5 = System.Windows.Media.Brushes.Blue;
+                WrdcBclkColor_big_left5 = Blue;
             }
         }
         /// <summary>
@@ -422,7 +422,7 @@ namespace NorriRen.Desk.Core.ViewModels.Fitting
             }
             else
             {
-                WrdcBclkColor_big_left6 = System.Windows.Media.Brushes.Blue;
+                WrdcBclkColor_big_left6 = Blue;
             }
         }
         /// <summary>
@@ -438,7 +438,7 @@ namespace NorriRen.Desk.Core.ViewModels.Fitting
             }
             else
             {
-                WrdcBclkColor_big_left7 = System.Windows.Media.Brushes.Blue;
+                WrdcBclkColor_big_left7 = Blue;
             }
         }
         /// <summary>
@@ -454,7 +454,7 @@ namespace NorriRen.Desk.Core.ViewModels.Fitting
             }
             else
             {
-                WrdcBclkColor_big_left8 = System.Windows.Media.Brushes.Blue;
+                WrdcBclkColor_big_left8 = Blue;
             }
         }
         /// <summary>
@@ -470,7 +470,7 @@ namespace NorriRen.Desk.Core.ViewModels.Fitting
             }
             else
             {
-                WrdcBclkColor_big_left9 = System.Windows.Media.Brushes.Blue;
+                WrdcBclkColor_big_left9 = Blue;
             }
         }
         /// <summary>
@@ -486,7 +486,7 @@ namespace NorriRen.Desk.Core.ViewModels.Fitting
             }
             else
             {
-                WrdcBclkColor_big_left10 = System.Windows.Media.Brushes.Blue;
+                WrdcBclkColor_big_left10 = Blue;
             }
         }
         /// <summary>
@@ -501,7 +501,7 @@ namespace NorriRen.Desk.Core.ViewModels.Fitting
             }
             else
             {
-                WrdcBclkColor_big_left11 = System.Windows.Media.Brushes.Blue;
+                WrdcBclkColor_big_left11 = Blue;
             }
         }
         /// <summary>
@@ -517,7 +517,7 @@ namespace NorriRen.Desk.Core.ViewModels.Fitting
             }
             else
             {
-                WrdcBclkColor_big_left12 = System.Windows.Media.Brushes.Blue;
+                WrdcBclkColor_big_left12 = Blue;
             }
         }
         /// <summary>
@@ -532,7 +532,7 @@ namespace NorriRen.Desk.Core.ViewModels.Fitting
             }
             else
             {
-                WrdcBclkColor_big_left13 = System.Windows.Media.Brushes.Blue;
+                WrdcBclkColor_big_left13 = Blue;
             }
         }
         /// <summary>
@@ -548,7 +548,7 @@ namespace NorriRen.Desk.Core.ViewModels.Fitting
             }
             else
             {
-                WrdcBclkColor_big_left14 = System.Windows.Media.Brushes.Blue;
+                WrdcBclkColor_big_left14 = Blue;
             }
         }
         /// <summary>
@@ -564,7 +564,7 @@ namespace NorriRen.Desk.Core.ViewModels.Fitting
             }
             else
             {
-                WrdcBclkColor_big_left15 = System.Windows.Media.Brushes.Blue;
+                WrdcBclkColor_big_left15 = Blue;
             }
         }
         /// <summary>
@@ -579,7 +579,7 @@ namespace NorriRen.Desk.Core.ViewModels.Fitting
             }
             else
             {
-                WrdcBclkColor_big_left16 = System.Windows.Media.Brushes.Blue;
+                WrdcBclkColor_big_left16 = Blue;
             }
         }
         /// <summary>
@@ -595,7 +595,7 @@ namespace NorriRen.Desk.Core.ViewModels.Fitting
             }
             else
             {
-                WrdcBclkColor_big_left17 = System.Windows.Media.Brushes.Blue;
+                WrdcBclkColor_big_left17 = Blue;
             }
         }
         /// <summary>
@@ -881,7 +881,7 @@ namespace NorriRen.Desk.Core.ViewModels.Fitting
             }
             else
             {
-                WrdcBclkColor_center_left1 = System.Windows.Media.Brushes.Blue;
+                WrdcBclkColor_center_left1 = Blue;
             }
         }
         /// <summary>
@@ -897,7 +897,7 @@ namespace NorriRen.Desk.Core.ViewModels.Fitting
             }
             else
             {
-                WrdcBclkColor_center_left2 = System.Windows.Media.Brushes.Blue;
+                WrdcBclkColor_center_left2 = Blue;
             }
         }
         /// <summary>
@@ -913,7 +913,7 @@ namespace NorriRen.Desk.Core.ViewModels.Fitting
             }
             else
             {
-                WrdcBclkColor_center_left3 = System.Windows.Media.Brushes.Blue;
+                WrdcBclkColor_center_left3 = Blue;
             }
         }
         /// <summary>
@@ -929,7 +929,7 @@ namespace NorriRen.Desk.Core.ViewModels.Fitting
             }
             else
             {
-                WrdcBclkColor_center_left4 = System.Windows.Media.Brushes.Blue;
+                WrdcBclkColor_center_left4 = Blue;
             }
         }
         /// <summary>
@@ -945,7 +945,7 @@ namespace NorriRen.Desk.Core.ViewModels.Fitting
             }
             else
             {
-                WrdcBclkColor_center_left5 = System.Windows.Media.Brushes.Blue;
+                WrdcBclkColor_center_left5 = Blue;
             }
         }
         /// <summary>
@@ -961,7 +961,7 @@ namespace NorriRen.Desk.Core.ViewModels.Fitting
             }
             else
             {
-                WrdcBclkColor_center_left6 = System.Windows.Media.Brushes.Blue;
+                WrdcBclkColor_center_left6 = Blue;
             }
         }
         /// <summary>
@@ -977,7 +977,7 @@ namespace NorriRen.Desk.Core.ViewModels.Fitting
             }
             else
             {
-                WrdcBclkColor_center_left7 = System.Windows.Media.Brushes.Blue;
+                WrdcBclkColor_center_left7 = Blue;
             }
         }
         /// <summary>
@@ -993,11 +993,11 @@ namespace NorriRen.Desk.Core.ViewModels.Fitting
             }
             else
             {
-                WrdcBclkColor_center_left8 = System.Windows.Media.Brushes.Blue;
+                WrdcBclkColor_center_left8 = Blue;
             }
         }
         /// <summary>
-        /// Center left channel 9 assigns the shared Brushes.Blue instance on the select path, as
+        /// Center left channel 9 assigns the class's Blue brush on the select path, as
         /// the rest of the row does.
         /// </summary>
         [RelayCommand]
@@ -1009,7 +1009,7 @@ namespace NorriRen.Desk.Core.ViewModels.Fitting
             }
             else
             {
-                WrdcBclkColor_center_left9 = System.Windows.Media.Brushes.Blue;
+                WrdcBclkColor_center_left9 = Blue;
             }
         }
         /// <summary>
@@ -1025,7 +1025,7 @@ namespace NorriRen.Desk.Core.ViewModels.Fitting
             }
             else
             {
-                WrdcBclkColor_center_left10 = System.Windows.Media.Brushes.Blue;
+                WrdcBclkColor_center_left10 = Blue;
             }
         }
         /// <summary>
@@ -1040,7 +1040,7 @@ namespace NorriRen.Desk.Core.ViewModels.Fitting
             }
             else
             {
-                WrdcBclkColor_center_left11 = System.Windows.Media.Brushes.Blue;
+                WrdcBclkColor_center_left11 = Blue;
             }
         }
         /// <summary>
@@ -1055,7 +1055,7 @@ namespace NorriRen.Desk.Core.ViewModels.Fitting
             }
             else
             {
-                WrdcBclkColor_center_left12 = System.Windows.Media.Brushes.Blue;
+                WrdcBclkColor_center_left12 = Blue;
             }
         }
         /// <summary>
@@ -1070,7 +1070,7 @@ namespace NorriRen.Desk.Core.ViewModels.Fitting
             }
             else
             {
-                WrdcBclkColor_center_left13 = System.Windows.Media.Brushes.Blue;
+                WrdcBclkColor_center_left13 = Blue;
             }
         }
         /// <summary>
@@ -1085,7 +1085,7 @@ namespace NorriRen.Desk.Core.ViewModels.Fitting
             }
             else
             {
-                WrdcBclkColor_center_left14 = System.Windows.Media.Brushes.Blue;
+                WrdcBclkColor_center_left14 = Blue;
             }
         }
         /// <summary>
@@ -1101,7 +1101,7 @@ namespace NorriRen.Desk.Core.ViewModels.Fitting
             }
             else
             {
-                WrdcBclkColor_center_left15 = System.Windows.Media.Brushes.Blue;
+                WrdcBclkColor_center_left15 = Blue;
             }
         }
         /// <summary>
@@ -1116,7 +1116,7 @@ namespace NorriRen.Desk.Core.ViewModels.Fitting
             }
             else
             {
-                WrdcBclkColor_center_left16 = System.Windows.Media.Brushes.Blue;
+                WrdcBclkColor_center_left16 = Blue;
             }
         }
         /// <summary>
@@ -1131,7 +1131,7 @@ namespace NorriRen.Desk.Core.ViewModels.Fitting
             }
             else
             {
-                WrdcBclkColor_center_left17 = System.Windows.Media.Brushes.Blue;
+                WrdcBclkColor_center_left17 = Blue;
             }
         }
         /// <summary>
