@@ -806,15 +806,18 @@ namespace NorriRen.Desk.Core.ViewModels.Fitting
             observableValuessmallright = new ObservableCollection<ObservablePoint>();
             // Each audiogram entry carries an ear number plus air- and bone-conduction values.
             var audios = MianViewModel.VM.Overall_Audiogram;
-            // These four lists are declared outside the loop, so they collect values across every
-            // audiogram entry with the same ear, and the zero inserts below run again for each
-            // such entry.
+            // These four lists are declared outside the loop but recreated for each audiogram
+            // entry, so one entry's values never mix with another's.
             List<int> observableValueseft = new List<int>();
             List<int> ObservableValuesright = new List<int>();
             List<int> ac_le = new List<int>();
             List<int> bc_le = new List<int>();
             foreach (var audio in audios)
             {
+                observableValueseft = new List<int>();
+                ObservableValuesright = new List<int>();
+                ac_le = new List<int>();
+                bc_le = new List<int>();
                 // For ear 0, air conduction goes into observableValueseft and bone conduction into
                 // bc_le.
                 if (audio.ear == 0)
