@@ -92,18 +92,18 @@ namespace NorriRen.Desk.Core.ViewModels.Program
             {
                 IsEnabledAll = false;
                 LoadingCircleVisibility = Visibility.Visible;//加载转圈是否可见
-                // When Amachinetype is 2, no DataLock call is made. The command sleeps 1000 ms on
-                // the calling thread and then queues a success pop-up.
+                // When Amachinetype is 2, no DataLock call is made. The command waits 1000 ms
+                // without blocking the calling thread and then queues a success pop-up.
                 if (MianViewModel.VM.Amachinetype == 2)
                 {
-                    System.Threading.Thread.Sleep(1000);
+                    Task.Delay(1000).ContinueWith(_ =>
                     _dispatcher.InvokeAsync(() =>
                     {
                         LoadingCircleVisibility = Visibility.Hidden;//加载转圈是否可见
                         IsEnabledAll = true;
                         var msgsuccinfo = App.Current.Resources.MergedDictionaries[2]["Import successfully"].ToString();
                         Growl.Success(msgsuccinfo);
-                    });
+                    }));
                 }
                 else
                 {
@@ -174,14 +174,14 @@ namespace NorriRen.Desk.Core.ViewModels.Program
             {
                 if (MianViewModel.VM.Amachinetype == 2)
                 {
-                    System.Threading.Thread.Sleep(1000);
+                    Task.Delay(1000).ContinueWith(_ =>
                     _dispatcher.InvokeAsync(() =>
                     {
                         LoadingCircleVisibility = Visibility.Hidden;//加载转圈是否可见
                         IsEnabledAll = true;
                         var msgsuccinfo = App.Current.Resources.MergedDictionaries[2]["Import successfully"].ToString();
                         Growl.Success(msgsuccinfo);
-                    });
+                    }));
                 }
                 else
                 {
