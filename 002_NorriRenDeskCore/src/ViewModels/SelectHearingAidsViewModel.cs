@@ -323,7 +323,7 @@ namespace NorriRen.Desk.Core.ViewModels
                         // code 0.
                         if (MianViewModel.VM.Overall_Audiogram.Count <= 1)
                         {
-                            if (MianViewModel.VM.Overall_Audiogram[0].ear == 0)
+                            if (MianViewModel.VM.Overall_Audiogram.Count == 1 && MianViewModel.VM.Overall_Audiogram[0].ear == 0)
                             {
                                 HearingAidsViewModel.VM.selectEar = SeriesType;
                                 HearingAidsViewModel.VM.selectItemright = ItemModel;
@@ -346,8 +346,8 @@ namespace NorriRen.Desk.Core.ViewModels
                         else
                         {
                             // Right ear with two or more audiograms: at least one entry with ear
-                            // code 1 is enough, whatever its position.
-                            var count = MianViewModel.VM.Overall_Audiogram.Where(x => x.ear.Equals(1)).Count();
+                            // code 0 is enough, whatever its position.
+                            var count = MianViewModel.VM.Overall_Audiogram.Where(x => x.ear.Equals(0)).Count();
                             if (count >= 1)
                             {
                                 HearingAidsViewModel.VM.selectEar = SeriesType;
@@ -374,7 +374,7 @@ namespace NorriRen.Desk.Core.ViewModels
                         {
                             // Left ear with at most one audiogram: that single entry must carry
                             // ear code 1.
-                            if (MianViewModel.VM.Overall_Audiogram[0].ear == 1)
+                            if (MianViewModel.VM.Overall_Audiogram.Count == 1 && MianViewModel.VM.Overall_Audiogram[0].ear == 1)
                             {
                                 HearingAidsViewModel.VM.selectEar = SeriesType;
                                 HearingAidsViewModel.VM.selectItemleft = ItemModel;
@@ -394,8 +394,8 @@ namespace NorriRen.Desk.Core.ViewModels
                         else
                         {
                             // Left ear with two or more audiograms: at least one entry with ear
-                            // code 0 is enough.
-                            var count = MianViewModel.VM.Overall_Audiogram.Where(x => x.ear.Equals(0)).Count();
+                            // code 1 is enough.
+                            var count = MianViewModel.VM.Overall_Audiogram.Where(x => x.ear.Equals(1)).Count();
                             if (count >= 1)
                             {
                                 HearingAidsViewModel.VM.selectEar = SeriesType;
