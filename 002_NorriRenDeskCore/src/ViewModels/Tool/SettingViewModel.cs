@@ -375,6 +375,10 @@ namespace NorriRen.Desk.Core.ViewModels.Tool
                 {
                     SelectBleVaule = "有线";
                 }
+                else if (MianViewModel.VM.SelectBleVaule == "Tel")
+                {
+                    SelectBleVaule = "有线";
+                }
                 else if (MianViewModel.VM.SelectBleVaule == "Bluetooth")
                 {
                     SelectBleVaule = "蓝牙";
@@ -409,6 +413,10 @@ namespace NorriRen.Desk.Core.ViewModels.Tool
                     // That differs from the current label, so SelectBle calls ConnType(0).
                     SelectBleVaule = "wired";
                 }
+                else if (MianViewModel.VM.SelectBleVaule == "Tel")
+                {
+                    SelectBleVaule = "wired";
+                }
                 else if (MianViewModel.VM.SelectBleVaule == "Bluetooth")
                 {
                     SelectBleVaule = "Bluetooth";
@@ -416,8 +424,8 @@ namespace NorriRen.Desk.Core.ViewModels.Tool
             }
             else if (ReferenceEquals(_language, LanguageConfiguration.Configuration.Languages["tur-TR"]))
             {
-                // Turkish branch: besides the labels the other branches list, it also recognises a
-                // stored "Tel".
+                // Turkish branch: it recognises the same stored labels as the other branches,
+                // including "Tel".
                 SelectedBleVaules.Add("Tel");
                 SelectedBleVaules.Add("Bluetooth");
                
@@ -486,6 +494,10 @@ namespace NorriRen.Desk.Core.ViewModels.Tool
                     SelectBleVaule = "Bluetooth";
                 }
                 else if (MianViewModel.VM.SelectBleVaule == "Via cavo")
+                {
+                    SelectBleVaule = "Via cavo";
+                }
+                else if (MianViewModel.VM.SelectBleVaule == "Tel")
                 {
                     SelectBleVaule = "Via cavo";
                 }
