@@ -150,9 +150,8 @@ namespace NorriRen.Desk.Core.ViewModels.Fitting
             }
 
 
-            // The four lists are declared outside the loop. If two audiogram entries share an ear
-            // number, the second one appends its values after the first's, and the inserted zeros
-            // are applied again.
+            // The four lists are declared outside the loop but recreated for each audiogram entry,
+            // so one entry's values never mix with another's.
             var overall_audiogram = MianViewModel.VM.Overall_Audiogram;
             List<int> defacleft = new List<int>();
             List<int> ac_left = new List<int>();
@@ -162,6 +161,10 @@ namespace NorriRen.Desk.Core.ViewModels.Fitting
             // request block below, every ear other than 0 takes the left branch.
             foreach (var state in overall_audiogram)
             {
+                defacleft = new List<int>();
+                ac_left = new List<int>();
+                defacRight = new List<int>();
+                ac_right = new List<int>();
                 //右耳
                 if (state.ear == 0)
                 {

@@ -179,6 +179,10 @@ namespace NorriRen.Desk.Core.ViewModels.Fitting
             List<int> overall_BCright = new List<int>();
             foreach (var item in reslut)
             {
+                overall_ACleft = new List<int>();
+                overall_ACright = new List<int>();
+                overall_BCleft = new List<int>();
+                overall_BCright = new List<int>();
                 if (item.ear == 0)
                 {
 

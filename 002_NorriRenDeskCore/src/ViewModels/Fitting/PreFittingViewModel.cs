@@ -777,15 +777,18 @@ namespace NorriRen.Desk.Core.ViewModels.Fitting
             // The audiogram is shared through MianViewModel. Entries with ear 0 fill the right ear
             // lists (ac_r, bc_r), and entries with ear 1 fill the left lists (ac_datas, bc_datas).
             var ResultLeft = MianViewModel.VM.Overall_Audiogram;
-            // These lists are declared once for the whole loop. If the audiogram held two entries
-            // for the same ear, the second entry's values (and its inserted zeros) would be
-            // appended after the first before the later requests are sent.
+            // These lists are declared once for the whole loop but recreated for each audiogram
+            // entry, so one entry's values never mix with another's.
             List<int> ac_datas = new List<int>();
             List<int> ac_r = new List<int>();
             List<int> bc_datas = new List<int>();
             List<int> bc_r = new List<int>();
             foreach (var item in ResultLeft)
             {
+                ac_datas = new List<int>();
+                ac_r = new List<int>();
+                bc_datas = new List<int>();
+                bc_r = new List<int>();
                 if (item.ear == 0)
                 {
                     // A missing threshold (null) becomes 0, so the list always has one value per
