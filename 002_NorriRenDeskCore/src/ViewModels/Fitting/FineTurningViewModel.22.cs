@@ -33,6 +33,7 @@ namespace NorriRen.Desk.Core.ViewModels.Fitting
 {
     public partial class FineTurningViewModel : ObservableObject
     {
+        private List<fitting_assistantModel> fitting_assistantModelDataListAll = new List<fitting_assistantModel>();
         /// <summary>
         /// Reloads all help data, so it must run before GettreeAssistant or SelectNode. Both
         /// branches do the same steps and differ only in the language id.
@@ -48,6 +49,7 @@ namespace NorriRen.Desk.Core.ViewModels.Fitting
                 // The full question list is kept because SelectNode and Getfitting_assistant both
                 // read from it later.
                 fitting_assistantModelDataList1 = Selectionlist;
+                fitting_assistantModelDataListAll = Selectionlist;
                 VarietyassistantTopData = GetvarietyList(list);
                 TypeselectionDatalist = GetTypeselection(list, Selectionlist);
                 // Resets the detail panel so no question from the previous language stays on
@@ -59,6 +61,7 @@ namespace NorriRen.Desk.Core.ViewModels.Fitting
                 var list = IAlgorithmServices.getfitting_assistantTop(1);
                 var Selectionlist = IAlgorithmServices.getfitting_assistant(1);
                 fitting_assistantModelDataList1 = Selectionlist;
+                fitting_assistantModelDataListAll = Selectionlist;
                 VarietyassistantTopData = GetvarietyList(list);
                 TypeselectionDatalist = GetTypeselection(list, Selectionlist);
                 fitting_assistantModel = new fitting_assistantModel();
@@ -89,11 +92,12 @@ namespace NorriRen.Desk.Core.ViewModels.Fitting
         public void Getfitting_assistant(fitting_assistantTopModel fitting_AssistantTopModel)
         {
             // Only a level-3 node narrows the list. It replaces fitting_assistantModelDataList1
-            // with the matching questions, so later SelectNode lookups only see that subset until
+            // with the node's questions, those whose questionType equals its assistantTopId, taken
+            // from the full list, so later SelectNode lookups only see that subset until
             // Getassistant reloads it.
             if (fitting_AssistantTopModel.level == 3)
             {
-                fitting_assistantModelDataList1 = fitting_assistantModelDataList1.Where(x => x.assistantId == fitting_AssistantTopModel.assistantTopId).ToList();
+                fitting_assistantModelDataList1 = fitting_assistantModelDataListAll.Where(x => x.questionType == fitting_AssistantTopModel.assistantTopId).ToList();
             }
         }
         /// <summary>
@@ -169,10 +173,9 @@ namespace NorriRen.Desk.Core.ViewModels.Fitting
             {
                 if (currentNode.treeList == null)
                 {
-                    // Takes the first question whose assistantId equals the node's topId. The
-                    // question must still be in fitting_assistantModelDataList1, because indexing
-                    // an empty match throws ArgumentOutOfRangeException.
-                    fitting_assistantModel = fitting_assistantModelDataList1.Where(x => x.assistantId == currentNode.topId).ToList()[0];
+                    // Takes the first question whose assistantId equals the node's topId. If
+                    // fitting_assistantModelDataList1 has no match, an empty answer is shown.
+                    fitting_assistantModel = fitting_assistantModelDataList1.Where(x => x.assistantId == currentNode.topId).FirstOrDefault() ?? new fitting_assistantModel();
                 }
                 else
                 {
