@@ -5,7 +5,8 @@
  * the second request. After each ear's response, the returned configuration is written back into
  * that ear's ASP info. That stored value is what the next call sends, so successive calls chain
  * configurations. Finally both ears' protocol indexes and configurations go to setMpoWrdc. Any
- * exception anywhere stops the rest of the work and is shown as a notification.
+ * exception anywhere stops the rest of the work and is shown as a notification; a right ear whose
+ * configuration was already stored is still sent to setMpoWrdc.
  */
 using CommunityToolkit.Mvvm.ComponentModel;
 using NorriRen.Net.Model.Data;
@@ -31,6 +32,11 @@ namespace NorriRen.Desk.Core.ViewModels.Fitting
         /// </summary>
         public void GetYMaxVauleByPo(int xx, int po, int datas, int left, int right, int[] bigvalusleft, int[] bigvaluesright, int[] centervalusleft, int[] centervalusringt, int[] smallvalusleft, int[] smallvalusright, List<int> Mpovalueleft, List<int> Mpoalueright)
         {
+            // Filled only when the matching ear is processed. An ear that is skipped still
+            // passes a freshly constructed, empty instance to setMpoWrdc.
+            Assistant_FittingModelA16 assistant_FittingModelLeft = new Assistant_FittingModelA16();
+            Assistant_FittingModelA16 assistant_FittingModelLRight = new Assistant_FittingModelA16();
+            bool mpoWrdcCalled = false;
             try
             {
                 // Created once per call and shared by both ear requests, so the left request
@@ -50,10 +56,6 @@ namespace NorriRen.Desk.Core.ViewModels.Fitting
                 result.mode = model;
 
 
-                // Filled only when the matching ear is processed. An ear that is skipped still
-                // passes a freshly constructed, empty instance to setMpoWrdc.
-                Assistant_FittingModelA16 assistant_FittingModelLeft = new Assistant_FittingModelA16();
-                Assistant_FittingModelA16 assistant_FittingModelLRight = new Assistant_FittingModelA16();
                 // Any value other than 1 skips the right ear entirely, including 0 and 2, and
                 // leaves its charts, fields and stored configuration untouched.
                 if (right == 1)
@@ -715,6 +717,7 @@ namespace NorriRen.Desk.Core.ViewModels.Fitting
                 // Called after both ears, even when neither was processed. In that case both
                 // arguments are the empty instances created at the top. The right-ear model is the
                 // first argument and the left-ear model the second.
+                mpoWrdcCalled = true;
                 setMpoWrdc(assistant_FittingModelLRight, assistant_FittingModelLeft);
                 // Passes the class member model, the same value sent as the request mode, not
                 // either ear's response. It runs only when neither ear's work threw.
@@ -722,6 +725,11 @@ namespace NorriRen.Desk.Core.ViewModels.Fitting
             }
             catch (Exception ex)
             {
+                // A right ear whose stored configuration was already replaced is still sent.
+                if (!mpoWrdcCalled && assistant_FittingModelLRight.cfg != null)
+                {
+                    setMpoWrdc(assistant_FittingModelLRight, assistant_FittingModelLeft);
+                }
                 // Takes the third merged resource dictionary of the application and looks up the
                 // message by its English key. This is the text shown to the user.
                 ResourceDictionary r = Application.Current.Resources.MergedDictionaries[2];

@@ -6,7 +6,7 @@
  * (chosen by SelectLocation.ID) is plotted, and its yMax, ratio and curve values are copied into
  * numbered fields 1 to 17. The returned configuration replaces the ear's stored one and goes into
  * a fitting model. Both fitting models then go to setMpoWrdc, while any exception becomes a
- * localized Growl notice.
+ * localized Growl notice, after a right ear already stored is still sent to setMpoWrdc.
  */
 using CommunityToolkit.Mvvm.ComponentModel;
 using NorriRen.Net.Model.Data;
@@ -31,8 +31,15 @@ namespace NorriRen.Desk.Core.ViewModels.Fitting
         public void GetYMaxVauleByPo(int xx, int po, int datas, int left, int right, int[] bigvalusleft, int[] bigvaluesright, int[] centervalusleft, int[] centervalusringt, int[] smallvalusleft, int[] smallvalusright, List<int> Mpovalueleft, List<int> Mpoalueright)
         {
             // Everything up to setMpoWrdc sits inside this try, so a failure in either ear ends
-            // the method at once and skips setMpoWrdc. Any fields or series the right ear already
-            // wrote before a left-ear failure keep their new values.
+            // the method at once. Any fields or series the right ear already wrote before a
+            // left-ear failure keep their new values, and the catch still sends the right ear.
+            // Collects the right ear's results for setMpoWrdc. If the right ear is skipped, it
+            // is still passed on with only its constructor defaults set.
+            Assistant_FittingModel assistant_FittingModel = new Assistant_FittingModel();
+            // Collects the left ear's results. Like the right-ear model, it reaches setMpoWrdc
+            // even when the left branch does not run.
+            Assistant_FittingModel assistant_FittingModel2 = new Assistant_FittingModel();
+            bool mpoWrdcCalled = false;
             try
             {
                 // One request object serves both ears: the left branch overwrites model, mpoList,
@@ -50,12 +57,6 @@ namespace NorriRen.Desk.Core.ViewModels.Fitting
                 // mode comes from the class member model as it stands at call time; it is read
                 // once and shared by both ears.
                 curveDataInfo.mode = model;
-                // Collects the right ear's results for setMpoWrdc. If the right ear is skipped, it
-                // is still passed on with only its constructor defaults set.
-                Assistant_FittingModel assistant_FittingModel = new Assistant_FittingModel();
-                // Collects the left ear's results. Like the right-ear model, it reaches setMpoWrdc
-                // even when the left branch does not run.
-                Assistant_FittingModel assistant_FittingModel2 = new Assistant_FittingModel();
                 // The right ear is handled only when it is selected and it already has a stored
                 // configuration. A null configuration skips the ear quietly, with no request and
                 // no notice.
@@ -680,10 +681,16 @@ namespace NorriRen.Desk.Core.ViewModels.Fitting
                 // Runs only when every selected ear finished without an exception. The right-ear
                 // model comes first and the left second; a skipped ear's model arrives with its
                 // defaults.
+                mpoWrdcCalled = true;
                 setMpoWrdc(assistant_FittingModel, assistant_FittingModel2);
             }
             catch (Exception ex)
             {
+                // A right ear whose stored configuration was already replaced is still sent.
+                if (!mpoWrdcCalled && assistant_FittingModel.cfg != null)
+                {
+                    setMpoWrdc(assistant_FittingModel, assistant_FittingModel2);
+                }
                 // The notice text comes from the third merged resource dictionary of the
                 // application, which supplies the localized string.
                 ResourceDictionary resourceDictionary = App.Current.Resources.MergedDictionaries[2];
