@@ -55,7 +55,7 @@ namespace NorriRen.Desk.Core.ViewModels
             IPatientInfoServices = App.Current._host?.Services.GetService<IPatientInfoServices>();
             // The scan blocks on serial I/O, so it gets its own long-running task; the task handle
             // is discarded, and any failure is handled inside BleInitialize.
-            var sss = System.Threading.Tasks.Task.Factory.StartNew(() =>
+            System.Threading.Tasks.Task.Factory.StartNew(() =>
                 {
                     BleInitialize();
                 }, System.Threading.Tasks.TaskCreationOptions.LongRunning);
@@ -258,7 +258,7 @@ namespace NorriRen.Desk.Core.ViewModels
         {
             // Rescans on a fresh long-running task, exactly as the constructor does. Each call
             // starts an independent task.
-            var sss = System.Threading.Tasks.Task.Factory.StartNew(() =>
+            System.Threading.Tasks.Task.Factory.StartNew(() =>
             {
                 BleInitialize();
             }, System.Threading.Tasks.TaskCreationOptions.LongRunning);
@@ -930,9 +930,9 @@ namespace NorriRen.Desk.Core.ViewModels
                                     // Puts the same row back into the collection after setting its
                                     // flag. The index assignment raises a Replace notification,
                                     // which makes the row redraw.
-                                    var aaa = ScanBleModels[i];
-                                    aaa.BtnIsEnabled = true;
-                                    ScanBleModels[i] = aaa;
+                                    var row = ScanBleModels[i];
+                                    row.BtnIsEnabled = true;
+                                    ScanBleModels[i] = row;
                                 }
                             }
                             SelectHearingAid_Vis_left_none = Visibility.Visible;
@@ -995,9 +995,9 @@ namespace NorriRen.Desk.Core.ViewModels
                             {
                                 if (ScanBleModels[i].mac == SelectHearingAid_right.mac)
                                 {
-                                    var aaa = ScanBleModels[i];
-                                    aaa.BtnIsEnabled = true;
-                                    ScanBleModels[i] = aaa;
+                                    var row = ScanBleModels[i];
+                                    row.BtnIsEnabled = true;
+                                    ScanBleModels[i] = row;
                                 }
                             }
 

@@ -672,9 +672,9 @@ namespace NorriRen.Desk.Core.ViewModels
                                     // The row object is changed and then written back through the
                                     // indexer, so the collection raises a Replace notification for
                                     // that row.
-                                    var aaa = ScanBleModels[i];
-                                    aaa.BtnIsEnabled = true;
-                                    ScanBleModels[i] = aaa;
+                                    var row = ScanBleModels[i];
+                                    row.BtnIsEnabled = true;
+                                    ScanBleModels[i] = row;
                                 }
 
                             }
@@ -737,9 +737,9 @@ namespace NorriRen.Desk.Core.ViewModels
                             {
                                 if (ScanBleModels[i].mac == SelectHearingAid_right.mac)
                                 {
-                                    var aaa = ScanBleModels[i];
-                                    aaa.BtnIsEnabled = true;
-                                    ScanBleModels[i] = aaa;
+                                    var row = ScanBleModels[i];
+                                    row.BtnIsEnabled = true;
+                                    ScanBleModels[i] = row;
                                 }
 
                             }

@@ -48,26 +48,26 @@ namespace NorriRen.Desk.Core.ViewModels.Fitting
         public void LocaCurvilinearModel()
         {
             var LanguageEnum = NorriRen.Desk.Core.Resources.LanguageConfiguration.Configuration.SelectedLanguage;
-            var clsRegee = new LocationRoad();
-            clsRegee.ID = 1;
-            clsRegee.Code = "SC";
+            var outputChoice = new LocationRoad();
+            outputChoice.ID = 1;
+            outputChoice.Code = "SC";
             // Both labels are read from the third merged dictionary, so the order of the
             // application's merged dictionaries decides where these keys are looked up.
-            var xxx = App.Current.Resources.MergedDictionaries[2];
+            var language = App.Current.Resources.MergedDictionaries[2];
 
-            var yy = xxx["output丨2cc"];
-            var desc = yy.ToString();
-            clsRegee.Info = desc;
-            this.LocationSource.Add(clsRegee);
+            var output = language["output丨2cc"];
+            var desc = output.ToString();
+            outputChoice.Info = desc;
+            this.LocationSource.Add(outputChoice);
 
-            var clsclsRegete = new LocationRoad();
+            var gainChoice = new LocationRoad();
             // SelectLocationPath turns this ID into curve code "1".
-            clsclsRegete.ID = 2;
-            clsclsRegete.Code = "ZY";
-            var gain = xxx["gain丨2cc"];
+            gainChoice.ID = 2;
+            gainChoice.Code = "ZY";
+            var gain = language["gain丨2cc"];
             var zydesc = gain.ToString();
-            clsclsRegete.Info = zydesc;
-            this.LocationSource.Add(clsclsRegete);
+            gainChoice.Info = zydesc;
+            this.LocationSource.Add(gainChoice);
         }
     }
 }
