@@ -65,7 +65,6 @@ namespace NorriRen.Desk.Core
             switch (msg)
             {
                 case WM_COPYDATA:
-                    Type myType = typeof(COPYDATASTRUCT);
                     // PtrToStructure copies the unmanaged structure at lParam into a managed value
                     // and converts lpData to a string.
                     COPYDATASTRUCT my = (COPYDATASTRUCT)Marshal.PtrToStructure(lParam, typeof(COPYDATASTRUCT));

@@ -125,7 +125,7 @@ public partial class FineTurningA16ViewModel : ObservableObject
                                 // The localised tip is looked up by its English key in the merged
                                 // dictionary at index 2 of the application resources. Every tip in
                                 // this method uses the same dictionary and lookup pattern.
-                                ResourceDictionary resource = (ResourceDictionary)Application.Current.Resources.MergedDictionaries[2];
+                                ResourceDictionary resource = Application.Current.Resources.MergedDictionaries[2];
                                 string tip = resource[@"When MPO is adjusted, the maximum limit is reached"].ToString();
                                 // Growl.Info shows a non-blocking HandyControl notification; the
                                 // step itself is dropped by the return that follows.
@@ -175,7 +175,7 @@ public partial class FineTurningA16ViewModel : ObservableObject
                             // tip is shown and the method returns before any gain or redraw work.
                             if (array[0] >= 15)
                             {
-                                ResourceDictionary resource = (ResourceDictionary)Application.Current.Resources.MergedDictionaries[2];
+                                ResourceDictionary resource = Application.Current.Resources.MergedDictionaries[2];
                                 string tip = resource[@"When MPO is adjusted, the maximum limit is reached"].ToString();
                                 HandyControl.Controls.Growl.Info(tip);
                                 return;
@@ -236,7 +236,7 @@ public partial class FineTurningA16ViewModel : ObservableObject
                             // returns with nothing applied to either ear.
                             if (array[0] <= 0)
                             {
-                                ResourceDictionary resource = (ResourceDictionary)Application.Current.Resources.MergedDictionaries[2];
+                                ResourceDictionary resource = Application.Current.Resources.MergedDictionaries[2];
                                 string tip = resource[@"When MPO is adjusted, the maximum limit is reached"].ToString();
                                 HandyControl.Controls.Growl.Info(tip);
                                 return;
@@ -277,7 +277,7 @@ public partial class FineTurningA16ViewModel : ObservableObject
                             // call is abandoned.
                             if (array[0] >= 15)
                             {
-                                ResourceDictionary resource = (ResourceDictionary)Application.Current.Resources.MergedDictionaries[2];
+                                ResourceDictionary resource = Application.Current.Resources.MergedDictionaries[2];
                                 string tip = resource[@"When MPO is adjusted, the maximum limit is reached"].ToString();
                                 HandyControl.Controls.Growl.Info(tip);
                                 return;
@@ -1234,7 +1234,7 @@ public partial class FineTurningA16ViewModel : ObservableObject
         {
             // The same resource lookup as the limit tips, this time for the separate-adjustment
             // message.
-            ResourceDictionary resource = (ResourceDictionary)Application.Current.Resources.MergedDictionaries[2];
+            ResourceDictionary resource = Application.Current.Resources.MergedDictionaries[2];
             string tip = resource[@"Please adjust MPO data separately"].ToString();
             HandyControl.Controls.Growl.Info(tip);
             s.Clear();
@@ -1248,7 +1248,7 @@ public partial class FineTurningA16ViewModel : ObservableObject
         {
             // Reached only when the left ear has no conflict. A right conflict also shows the tip
             // and drops the right limit step before the redraw.
-            ResourceDictionary resource = (ResourceDictionary)Application.Current.Resources.MergedDictionaries[2];
+            ResourceDictionary resource = Application.Current.Resources.MergedDictionaries[2];
             string tip = resource[@"Please adjust MPO data separately"].ToString();
             HandyControl.Controls.Growl.Info(tip);
             bc.Clear();
