@@ -464,6 +464,15 @@ namespace NorriRen.Desk.Core.ViewModels
                             }
                         }));
                     });
+                    task.ContinueWith(t =>
+                    {
+                        _log.Warn("异常！原因：" + t.Exception.GetBaseException().Message);
+                        _dispatcher.BeginInvoke(new Action(() =>
+                        {
+                            LoadLine_vis = System.Windows.Visibility.Hidden;
+                            LoadBtnforbidden = true;
+                        }));
+                    }, TaskContinuationOptions.OnlyOnFaulted);
                 }
                 else
                 {
@@ -534,7 +543,8 @@ namespace NorriRen.Desk.Core.ViewModels
         /// entries happen synchronously on the caller's thread, while the model check and Conn run
         /// on a long-running task. Channel 0 routes to the right side and any other channel to the
         /// left, and the entry is accepted only when the chosen model's modelName equals its
-        /// aidType. The catch covers only the synchronous part.
+        /// aidType. The catch covers only the synchronous part; a fault in the task undoes the busy
+        /// state.
         /// </summary>
         public void LoadSelectHearingAid_info(ScanBleModelDto scanBleModelDto)
         {
@@ -805,6 +815,15 @@ namespace NorriRen.Desk.Core.ViewModels
                         }
                     }
                 }, TaskCreationOptions.LongRunning);
+                task.ContinueWith(t =>
+                {
+                    _log.Warn("异常！原因：" + t.Exception.GetBaseException().Message);
+                    _dispatcher.BeginInvoke(new Action(() =>
+                    {
+                        LoadLine_vis = System.Windows.Visibility.Hidden;
+                        LoadBtnforbidden = true;
+                    }));
+                }, TaskContinuationOptions.OnlyOnFaulted);
             }
             catch (Exception ex)
             {
