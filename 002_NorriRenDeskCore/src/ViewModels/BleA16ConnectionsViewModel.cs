@@ -406,6 +406,19 @@ namespace NorriRen.Desk.Core.ViewModels
             }
         }
         /// <summary>
+        /// Re-enables every scanned row that is neither the right nor the left selection.
+        /// </summary>
+        private void EnableFreeRows()
+        {
+            for (int i = 0; i < ScanBleModels.Count; i++)
+            {
+                if (ScanBleModels[i].mac != SelectHearingAid_right.mac && ScanBleModels[i].mac != SelectHearingAid_left.mac)
+                {
+                    ScanBleModels[i].BtnIsEnabled = true;
+                }
+            }
+        }
+        /// <summary>
         /// 设置扫描后按钮是否可以点击
         /// </summary>
         /// <param name="scanBleModelDto"></param>
@@ -602,13 +615,7 @@ namespace NorriRen.Desk.Core.ViewModels
                                         // state is undone and the free rows are re-enabled here.
                                         _dispatcher.BeginInvoke(new Action(() =>
                                         {
-                                            for (int i = 0; i < ScanBleModels.Count; i++)
-                                            {
-                                                if (ScanBleModels[i].mac != SelectHearingAid_right.mac && ScanBleModels[i].mac != SelectHearingAid_left.mac)
-                                                {
-                                                    ScanBleModels[i].BtnIsEnabled = true;
-                                                }
-                                            }
+                                            EnableFreeRows();
                                             LoadLine_vis = Visibility.Collapsed;
                                             LoadBtnforbidden = true;
                                             LoadBtnforbidden_Next = MianViewModel.VM.Overall_BleConn_Isleft || MianViewModel.VM.Overall_BleConn_Isright;
@@ -621,13 +628,7 @@ namespace NorriRen.Desk.Core.ViewModels
                                     // the free rows are re-enabled.
                                     _dispatcher.BeginInvoke(new Action(() =>
                                     {
-                                        for (int i = 0; i < ScanBleModels.Count; i++)
-                                        {
-                                            if (ScanBleModels[i].mac != SelectHearingAid_right.mac && ScanBleModels[i].mac != SelectHearingAid_left.mac)
-                                            {
-                                                ScanBleModels[i].BtnIsEnabled = true;
-                                            }
-                                        }
+                                        EnableFreeRows();
                                         LoadLine_vis = Visibility.Collapsed;
                                         LoadBtnforbidden = true;
                                         LoadBtnforbidden_Next = MianViewModel.VM.Overall_BleConn_Isleft || MianViewModel.VM.Overall_BleConn_Isright;
@@ -776,13 +777,7 @@ namespace NorriRen.Desk.Core.ViewModels
                                     {
                                         _dispatcher.BeginInvoke(new Action(() =>
                                         {
-                                            for (int i = 0; i < ScanBleModels.Count; i++)
-                                            {
-                                                if (ScanBleModels[i].mac != SelectHearingAid_right.mac && ScanBleModels[i].mac != SelectHearingAid_left.mac)
-                                                {
-                                                    ScanBleModels[i].BtnIsEnabled = true;
-                                                }
-                                            }
+                                            EnableFreeRows();
                                             LoadLine_vis = Visibility.Collapsed;
                                             LoadBtnforbidden = true;
                                             LoadBtnforbidden_Next = MianViewModel.VM.Overall_BleConn_Isleft || MianViewModel.VM.Overall_BleConn_Isright;
@@ -793,13 +788,7 @@ namespace NorriRen.Desk.Core.ViewModels
                                 {
                                     _dispatcher.BeginInvoke(new Action(() =>
                                     {
-                                        for (int i = 0; i < ScanBleModels.Count; i++)
-                                        {
-                                            if (ScanBleModels[i].mac != SelectHearingAid_right.mac && ScanBleModels[i].mac != SelectHearingAid_left.mac)
-                                            {
-                                                ScanBleModels[i].BtnIsEnabled = true;
-                                            }
-                                        }
+                                        EnableFreeRows();
                                         LoadLine_vis = Visibility.Collapsed;
                                         LoadBtnforbidden = true;
                                         LoadBtnforbidden_Next = MianViewModel.VM.Overall_BleConn_Isleft || MianViewModel.VM.Overall_BleConn_Isright;
@@ -847,13 +836,7 @@ namespace NorriRen.Desk.Core.ViewModels
                     _log.Warn("异常！原因：" + t.Exception.GetBaseException().Message);
                     _dispatcher.BeginInvoke(new Action(() =>
                     {
-                        for (int i = 0; i < ScanBleModels.Count; i++)
-                        {
-                            if (ScanBleModels[i].mac != SelectHearingAid_right.mac && ScanBleModels[i].mac != SelectHearingAid_left.mac)
-                            {
-                                ScanBleModels[i].BtnIsEnabled = true;
-                            }
-                        }
+                        EnableFreeRows();
                         LoadLine_vis = Visibility.Collapsed;
                         LoadBtnforbidden = true;
                     }));

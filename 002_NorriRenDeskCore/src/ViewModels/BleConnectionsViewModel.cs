@@ -318,6 +318,19 @@ namespace NorriRen.Desk.Core.ViewModels
         }
 
         /// <summary>
+        /// Re-enables every scanned row that is neither the right nor the left selection.
+        /// </summary>
+        private void EnableFreeRows()
+        {
+            for (int i = 0; i < ScanBleModels.Count; i++)
+            {
+                if (ScanBleModels[i].mac != SelectHearingAid_right.mac && ScanBleModels[i].mac != SelectHearingAid_left.mac)
+                {
+                    ScanBleModels[i].BtnIsEnabled = true;
+                }
+            }
+        }
+        /// <summary>
         /// Marks every scan entry whose mac equals the given DTO's mac as disabled by storing the
         /// given object at that index; with duplicate macs every match is replaced.
         /// </summary>
@@ -429,13 +442,7 @@ namespace NorriRen.Desk.Core.ViewModels
                                         LoadLine_vis = Visibility.Hidden;
                                         LoadBtnforbidden = true;
                                         LoadBtnforbidden_Next = MianViewModel.VM.Overall_BleConn_Isleft || MianViewModel.VM.Overall_BleConn_Isright;
-                                        for (int i = 0; i < ScanBleModels.Count; i++)
-                                        {
-                                            if (ScanBleModels[i].mac != SelectHearingAid_right.mac && ScanBleModels[i].mac != SelectHearingAid_left.mac)
-                                            {
-                                                ScanBleModels[i].BtnIsEnabled = true;
-                                            }
-                                        }
+                                        EnableFreeRows();
                                     });
                                 }
                             }
@@ -535,13 +542,7 @@ namespace NorriRen.Desk.Core.ViewModels
                                         LoadLine_vis = Visibility.Hidden;
                                         LoadBtnforbidden = true;
                                         LoadBtnforbidden_Next = MianViewModel.VM.Overall_BleConn_Isleft || MianViewModel.VM.Overall_BleConn_Isright;
-                                        for (int i = 0; i < ScanBleModels.Count; i++)
-                                        {
-                                            if (ScanBleModels[i].mac != SelectHearingAid_right.mac && ScanBleModels[i].mac != SelectHearingAid_left.mac)
-                                            {
-                                                ScanBleModels[i].BtnIsEnabled = true;
-                                            }
-                                        }
+                                        EnableFreeRows();
                                     });
                                 }
                             }
@@ -587,13 +588,7 @@ namespace NorriRen.Desk.Core.ViewModels
                     _log.Warn("异常！原因：" + t.Exception.GetBaseException().Message);
                     _dispatcher.BeginInvoke(() =>
                     {
-                        for (int i = 0; i < ScanBleModels.Count; i++)
-                        {
-                            if (ScanBleModels[i].mac != SelectHearingAid_right.mac && ScanBleModels[i].mac != SelectHearingAid_left.mac)
-                            {
-                                ScanBleModels[i].BtnIsEnabled = true;
-                            }
-                        }
+                        EnableFreeRows();
                         LoadLine_vis = Visibility.Hidden;
                         LoadBtnforbidden = true;
                     });

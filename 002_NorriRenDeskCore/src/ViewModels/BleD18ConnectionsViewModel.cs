@@ -452,16 +452,7 @@ namespace NorriRen.Desk.Core.ViewModels
                         {
                             LoadLine_vis = System.Windows.Visibility.Hidden;
                             LoadBtnforbidden = true;
-                            if (ScanBleModels != null)
-                            {
-                                for (int i = 0; i < ScanBleModels.Count; i++)
-                                {
-                                    if (ScanBleModels[i].mac != SelectHearingAid_right.mac && ScanBleModels[i].mac != SelectHearingAid_left.mac)
-                                    {
-                                        ScanBleModels[i].BtnIsEnabled = true;
-                                    }
-                                }
-                            }
+                            EnableFreeRows();
                         }));
                     });
                     task.ContinueWith(t =>
@@ -510,6 +501,19 @@ namespace NorriRen.Desk.Core.ViewModels
                     HandyControl.Controls.Growl.Info(ex.Message, "");
                 }));
                 throw ex;
+            }
+        }
+        /// <summary>
+        /// Re-enables every scanned row that is neither the right nor the left selection.
+        /// </summary>
+        private void EnableFreeRows()
+        {
+            for (int i = 0; i < ScanBleModels.Count; i++)
+            {
+                if (ScanBleModels[i].mac != SelectHearingAid_right.mac && ScanBleModels[i].mac != SelectHearingAid_left.mac)
+                {
+                    ScanBleModels[i].BtnIsEnabled = true;
+                }
             }
         }
         /// <summary>
@@ -620,13 +624,7 @@ namespace NorriRen.Desk.Core.ViewModels
                                         LoadLine_vis = System.Windows.Visibility.Hidden;
                                         LoadBtnforbidden = true;
                                         LoadBtnforbidden_Next = MianViewModel.VM.Overall_BleConn_Isleft || MianViewModel.VM.Overall_BleConn_Isright;
-                                        for (int i = 0; i < ScanBleModels.Count; i++)
-                                        {
-                                            if (ScanBleModels[i].mac != SelectHearingAid_right.mac && ScanBleModels[i].mac != SelectHearingAid_left.mac)
-                                            {
-                                                ScanBleModels[i].BtnIsEnabled = true;
-                                            }
-                                        }
+                                        EnableFreeRows();
                                     }));
                                 }
                             }
@@ -742,13 +740,7 @@ namespace NorriRen.Desk.Core.ViewModels
                                         LoadLine_vis = System.Windows.Visibility.Hidden;
                                         LoadBtnforbidden = true;
                                         LoadBtnforbidden_Next = MianViewModel.VM.Overall_BleConn_Isleft || MianViewModel.VM.Overall_BleConn_Isright;
-                                        for (int i = 0; i < ScanBleModels.Count; i++)
-                                        {
-                                            if (ScanBleModels[i].mac != SelectHearingAid_right.mac && ScanBleModels[i].mac != SelectHearingAid_left.mac)
-                                            {
-                                                ScanBleModels[i].BtnIsEnabled = true;
-                                            }
-                                        }
+                                        EnableFreeRows();
                                     }));
                                 }
                             }
@@ -774,13 +766,7 @@ namespace NorriRen.Desk.Core.ViewModels
                                 {
                                     HandyControl.Controls.Growl.Info("İşitme cihazı seçimi, bağlı işitme cihazının modeliyle eşleşmiyor！", "");
                                 }
-                                for (int i = 0; i < ScanBleModels.Count; i++)
-                                {
-                                    if (ScanBleModels[i].mac != SelectHearingAid_right.mac && ScanBleModels[i].mac != SelectHearingAid_left.mac)
-                                    {
-                                        ScanBleModels[i].BtnIsEnabled = true;
-                                    }
-                                }
+                                EnableFreeRows();
                             }
                         }
                         else
@@ -805,13 +791,7 @@ namespace NorriRen.Desk.Core.ViewModels
                             {
                                 HandyControl.Controls.Growl.Info("Lütfen uygun işitme cihazını seçin！", "");
                             }
-                            for (int i = 0; i < ScanBleModels.Count; i++)
-                            {
-                                if (ScanBleModels[i].mac != SelectHearingAid_right.mac && ScanBleModels[i].mac != SelectHearingAid_left.mac)
-                                {
-                                    ScanBleModels[i].BtnIsEnabled = true;
-                                }
-                            }
+                            EnableFreeRows();
                         }
                     }
                 }, TaskCreationOptions.LongRunning);
