@@ -290,12 +290,14 @@ namespace NorriRen.Desk.Core.ViewModels
         }
         /// <summary>
         /// Clears the right-ear choice, reopens its choosing panel and marks that ear disconnected;
-        /// the shared overall_selectItemright and Ble_right are left unchanged.
+        /// Ble_right is emptied too, so SaveOrUpdate no longer lists that ear; the shared
+        /// overall_selectItemright is left unchanged.
         /// </summary>
         [RelayCommand]
         public void DeleterightAid()
         {
             VM.selectItemright = null;
+            MianViewModel.VM.Ble_right = new ScanBleModelDto();
 
             LeftVisibility = Visibility.Visible;
             LeftVisibilityinfo = Visibility.Hidden;
@@ -308,6 +310,7 @@ namespace NorriRen.Desk.Core.ViewModels
         public void DeleteleftAid()
         {
             VM.selectItemleft = null;
+            MianViewModel.VM.Ble_left = new ScanBleModelDto();
 
             RightVisibility = Visibility.Visible;
             RightVisibilityinfo = Visibility.Hidden;
