@@ -1063,8 +1063,8 @@ namespace NorriRen.Desk.Core.ViewModels
         /// Writes computed settings for listening modes 1, 2 and 3 to every connected ear whose A16
         /// model was filled by competionpop. For each mode and ear it reads the device cfg, runs
         /// NewFittingA16 with fresh target curves, and writes the result when protocolIndexs is not
-        /// empty. Failed reads are skipped without any message, and nothing is saved to the session
-        /// here.
+        /// empty. A failed read or write throws, so the task ends with the busy or abnormal-data
+        /// message instead of the success message, and nothing is saved to the session here.
         /// </summary>
         public void GetCfgByFitting()
         {
@@ -1131,10 +1131,15 @@ namespace NorriRen.Desk.Core.ViewModels
                                     conf_dspModelRight.DI1 = "0x03";
                                     conf_dspModelRight.cmd = "";
                                     conf_dspModelRight.cfg = newFittingModel_right.cfg;
-                                    // The reply is not checked, and the computed cfg is not stored
-                                    // in ASPinfoModel_right_A16 or in the session.
+                                    // A null reply is a failed write. The computed cfg is not
+                                    // stored in ASPinfoModel_right_A16 or in the session.
                                     var String_right_cmd = IBleOperationServices.DataA16(conf_dspModelRight, 0);
+                                    if (String_right_cmd == null) throw new InvalidOperationException("A16 right mode " + i + " write failed");
                                 }
+                            }
+                            else
+                            {
+                                throw new InvalidOperationException("A16 right mode " + i + " read failed");
                             }
                         }
                     }
@@ -1180,10 +1185,15 @@ namespace NorriRen.Desk.Core.ViewModels
                                     conf_dspModelleft.DI1 = "0x03";
                                     conf_dspModelleft.cmd = "";
                                     conf_dspModelleft.cfg = newFittingModel_left.cfg;
-                                    // Device index 1 receives the left-ear write for mode i. The
-                                    // reply is not checked.
+                                    // Device index 1 receives the left-ear write for mode i. A
+                                    // null reply is a failed write.
                                     var String_left = IBleOperationServices.DataA16(conf_dspModelleft, 1);
+                                    if (String_left == null) throw new InvalidOperationException("A16 left mode " + i + " write failed");
                                 }
+                            }
+                            else
+                            {
+                                throw new InvalidOperationException("A16 left mode " + i + " read failed");
                             }
 
                         }
