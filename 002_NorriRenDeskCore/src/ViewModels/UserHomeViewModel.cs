@@ -106,9 +106,8 @@ namespace NorriRen.Desk.Core.ViewModels
             }
         }
         /// <summary>
-        /// Selected session row. Its setter also calls GetAudiogramInfo, but that method reads
-        /// DataSelect, not this value, so the data loaded is always the first session of the
-        /// selected patient, whichever session row was chosen.
+        /// Selected session row. Its setter loads that session's audiograms and devices, as picking
+        /// a row in the session grid does; setting null loads nothing.
         /// </summary>
         public PatientSessionResultDto DataSelectsom
         {
@@ -119,7 +118,11 @@ namespace NorriRen.Desk.Core.ViewModels
             set
             {
                 _dateSelectsom = value;
-                GetAudiogramInfo();
+                if (value != null)
+                {
+                    GetAudiogramInfoById(value.infoId, value.sessionId);
+                    GetHearingAid(value.infoId, value.sessionId);
+                }
                 OnPropertyChanged(nameof(DataSelectsom));
             }
         }
@@ -490,8 +493,8 @@ namespace NorriRen.Desk.Core.ViewModels
                     }
                     // Device records come back tagged by ear. Here ear 0 goes to
                     // overall_selectItemright and any other value to overall_selectItemleft. When
-                    // several records share an ear the last one wins, and an ear with no record
-                    // keeps the value the shared view model already held.
+                    // several records share an ear the last one wins. GetHearingAid below empties
+                    // both slots and fills them again, so an ear with no record ends empty.
                     var conf_modelInfoDtos1 = IPatientInfoServices.GetHearingAid(MianViewModel.VM.overall_Prent.infoId, MianViewModel.VM.Overall_Session.sessionId, lanugageid);
 
                     foreach (var item in conf_modelInfoDtos1)
@@ -3581,10 +3584,12 @@ namespace NorriRen.Desk.Core.ViewModels
         {
             try
             {
-                // Both device panels are hidden first, so a side becomes visible only if this call
-                // finds a device for it.
+                // Both device panels are hidden and both shared device slots emptied first, so a
+                // side is shown and filled only if this call finds a device for it.
                 Lefthearingaid = Visibility.Collapsed;
                 Rigthhearingaid = Visibility.Collapsed;
+                MianViewModel.VM.overall_selectItemright = null;
+                MianViewModel.VM.overall_selectItemleft = null;
                 // With no selected language, the device query falls back to language id 1.
                 int lanugageid = 1;
                 if (MianViewModel.VM.SelectlanguageVaule != null)
