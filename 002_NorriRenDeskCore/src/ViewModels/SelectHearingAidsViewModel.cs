@@ -478,12 +478,11 @@ namespace NorriRen.Desk.Core.ViewModels
                                         // Left is tested first, then right.
                                         if (SelectHearaidMode_left.name != null)
                                         {
-                                            // Only the first audiogram's ear code is checked here.
-                                            // For example, entries [ear 0, ear 1] refuse a left
-                                            // choice even though a code-1 entry exists.
+                                            // Any audiogram may carry ear code 1. For example,
+                                            // entries [ear 0, ear 1] accept a left choice.
                                             if (MianViewModel.VM.Overall_Audiogram.Count >= 1)
                                             {
-                                                if (MianViewModel.VM.Overall_Audiogram[0].ear == 1)
+                                                if (MianViewModel.VM.Overall_Audiogram.Any(a => a.ear == 1))
                                                 {
                                                     SelectHearaidMode_left.infoId = ItemModel.infoId;
                                                     SelectHearaidMode_left.sessionId = ItemModel.sessionId;
@@ -510,11 +509,11 @@ namespace NorriRen.Desk.Core.ViewModels
                                         }
                                         else if (SelectHearaidMode_right.name != null)
                                         {
-                                            // Mirror of the left case: the first audiogram must
-                                            // carry ear code 0 for a right-only choice.
+                                            // Mirror of the left case: an audiogram must carry ear
+                                            // code 0 for a right-only choice.
                                             if (MianViewModel.VM.Overall_Audiogram.Count >= 1)
                                             {
-                                                if (MianViewModel.VM.Overall_Audiogram[0].ear == 0)
+                                                if (MianViewModel.VM.Overall_Audiogram.Any(a => a.ear == 0))
                                                 {
                                                     SelectHearaidMode_right.infoId = ItemModel.infoId;
                                                     SelectHearaidMode_right.sessionId = ItemModel.sessionId;
