@@ -845,8 +845,8 @@ namespace NorriRen.Desk.Core.ViewModels
             }
         }
         /// <summary>
-        /// Clears the left side. The panel swap, the new empty selection and the cleared shared
-        /// state are queued on the dispatcher from a long-running task. The busy-state and Next
+        /// Clears the left side. The panel swap, the new empty selection, the freed row and the
+        /// cleared shared state are queued on the dispatcher from a long-running task. The busy-state and Next
         /// assignments after BeginInvoke do not wait for that queued block, so they can take effect
         /// before it.
         /// </summary>
@@ -864,6 +864,7 @@ namespace NorriRen.Desk.Core.ViewModels
                         SelectHearingAid_Vis_left_none = System.Windows.Visibility.Visible;
                         SelectHearingAid_Vis_left = System.Windows.Visibility.Hidden;
                         SelectHearingAid_left = new ScanBleModelDto();
+                        EnableFreeRows();
                         MianViewModel.VM.Ble_left = new ScanBleModelDto();
                         MianViewModel.VM.Overall_BleConn_Isleft = false;
                     }));
@@ -895,6 +896,7 @@ namespace NorriRen.Desk.Core.ViewModels
                         SelectHearingAid_Vis_rightt_none = System.Windows.Visibility.Visible;
                         SelectHearingAid_Vis_rightt = System.Windows.Visibility.Hidden;
                         SelectHearingAid_right = new ScanBleModelDto();
+                        EnableFreeRows();
                         MianViewModel.VM.Ble_right = new ScanBleModelDto();
                         MianViewModel.VM.Overall_BleConn_Isright = false;
                     }));
