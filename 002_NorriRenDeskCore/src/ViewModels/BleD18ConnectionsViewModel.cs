@@ -846,9 +846,9 @@ namespace NorriRen.Desk.Core.ViewModels
         }
         /// <summary>
         /// Clears the left side. The panel swap, the new empty selection, the freed row and the
-        /// cleared shared state are queued on the dispatcher from a long-running task. The busy-state and Next
-        /// assignments after BeginInvoke do not wait for that queued block, so they can take effect
-        /// before it.
+        /// cleared shared state are queued on the dispatcher from a long-running task. The
+        /// busy-state and Next assignments after BeginInvoke do not wait for that queued block, so
+        /// they can take effect before it.
         /// </summary>
         public void removeHearingAid_Lef()
         {
